@@ -4,7 +4,7 @@ using Crestron.Logos.SplusLibrary;
 using UserModule_SELTATIA;
 namespace UserModule_SELTATIA
 {
-    public class UserModuleClass_SELTATIA : SplusObject
+    public partial class UserModuleClass_SELTATIA : SplusObject
     {
         private object COMMAND__DOLLAR___OnChange_13(object __EventInfo__)
         {
@@ -83,7 +83,7 @@ namespace UserModule_SELTATIA
                     
                     __context__.SourceCodeLine = 2935;
                     // A plain browse always starts at item 1 with a full list page.
-                    BROWSELIST (  __context__, Functions.Mid( CMD , (int)( 7 ) , (int)( 32 ) ), (ushort)( 1 ), (int)GIMAXLISTITEMS, (ushort)( 1 )) ; 
+                    BROWSELIST (  __context__, Functions.Mid( CMD , (int)( 7 ) , (int)( 32 ) ), (ushort)( 1 ), (ushort)GIMAXLISTITEMS, (ushort)( 1 )) ; 
                     } 
                 
                 else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWITCHCONDITON_4__  == ( Functions.BoolToInt ( CMD == "ClearNowPlaying" ) ))  ) ) 
@@ -179,9 +179,9 @@ namespace UserModule_SELTATIA
                                     // The search filter is applied to the media type being
                                     // browsed. The list is then reloaded from item 1 so the
                                     // results start at the top.
-                                    SETFILTER (  __context__, (int)GIBROWSINGMEDIA, CMD, (uint)( 1 )) ; 
+                                    SETFILTER (  __context__, (ushort)GIBROWSINGMEDIA, CMD, (ushort)( 1 )) ; 
                                     __context__.SourceCodeLine = 2978;
-                                    BROWSELIST (  __context__, GSBROWSE, (ushort)( 1 ), (int)GIMAXLISTITEMS, (ushort)( 1 )) ; 
+                                    BROWSELIST (  __context__, GSBROWSE, (ushort)( 1 ), (ushort)GIMAXLISTITEMS, (ushort)( 1 )) ; 
                                     } 
                                 
                                 } 
@@ -435,7 +435,7 @@ private object LISTITEMSCOUNT_OnChange_19(object __EventInfo__)
             else 
                 {
                 __context__.SourceCodeLine = 3061;
-                GIMAXLISTITEMS = (int) ( LISTITEMSCOUNT  .UshortValue ) ; 
+                GIMAXLISTITEMS = (ushort) ( LISTITEMSCOUNT  .UshortValue ) ; 
                 }
             
             
@@ -457,7 +457,7 @@ private object PAGE_FB_OnChange_20(object __EventInfo__)
             __context__.SourceCodeLine = 3066;
             // The current page is taken from the panel feedback, and the context buttons are
             // refreshed to match it.
-            GICURRENTPAGE = (int) ( PAGE_FB  .UshortValue ) ; 
+            GICURRENTPAGE = (ushort) ( PAGE_FB  .UshortValue ) ; 
             __context__.SourceCodeLine = 3068;
             GETCONTEXTBUTTONSTATES (  __context__  ) ; 
             
@@ -488,7 +488,7 @@ private object THUMBNAILSCOUNT_OnChange_21(object __EventInfo__)
             else 
                 {
                 __context__.SourceCodeLine = 3074;
-                GIMAXTHUMBNAILS = (int) ( THUMBNAILSCOUNT  .UshortValue ) ; 
+                GIMAXTHUMBNAILS = (ushort) ( THUMBNAILSCOUNT  .UshortValue ) ; 
                 }
             
             
@@ -517,20 +517,20 @@ private object SERVICE_OnChange_22(object __EventInfo__)
             __context__.SourceCodeLine = 3083;
             // The radio source filter is applied under media mode 6, the radio mode used for radio
             // sources above.
-            SETFILTER (  __context__, (int)6, FCMD, (uint)( 0 )) ; 
+            SETFILTER (  __context__, (int)6, FCMD, (ushort)( 0 )) ; 
             __context__.SourceCodeLine = 3085;
             // This one service starts at genres. Every other service goes straight to its station
             // list.
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt( SERVICE  == "fbbcedb1-af64-4c3f-bfe5-000000000008" ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 3087;
-                BROWSELIST (  __context__, "RadioGenres", (ushort)( 1 ), (int)GIMAXTHUMBNAILS, (ushort)( 1 )) ; 
+                BROWSELIST (  __context__, "RadioGenres", (ushort)( 1 ), (ushort)GIMAXTHUMBNAILS, (ushort)( 1 )) ; 
                 } 
             
             else 
                 { 
                 __context__.SourceCodeLine = 3091;
-                BROWSELIST (  __context__, "RadioStations", (ushort)( 1 ), (int)GIMAXTHUMBNAILS, (ushort)( 1 )) ; 
+                BROWSELIST (  __context__, "RadioStations", (ushort)( 1 ), (ushort)GIMAXTHUMBNAILS, (ushort)( 1 )) ; 
                 } 
             
             
@@ -554,7 +554,7 @@ private object SCROLLBAR_POSITION_OnChange_23(object __EventInfo__)
             // GIBUSY is set here and not cleared in this handler, so scrollbar moves are ignored
             // until something else resets it.
             __context__.SourceCodeLine = 3099;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( !( Functions.BoolToInt (SCROLL_ENABLE  .Value == 0) ) ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( !( Functions.BoolToInt (SCROLL_ENABLE  .Value == 0) == 1 ) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 3101;
                 if ( Functions.TestForTrue  ( ( Functions.Not( GIBUSY ))  ) ) 
@@ -567,7 +567,7 @@ private object SCROLLBAR_POSITION_OnChange_23(object __EventInfo__)
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GIPAGINGVALUE == 0 ))  ) ) 
                         {
                         __context__.SourceCodeLine = 3104;
-                        GIPAGINGVALUE = (int) ( GIMAXTHUMBNAILS ) ; 
+                        GIPAGINGVALUE = (ushort) ( GIMAXTHUMBNAILS ) ; 
                         }
                     
                     __context__.SourceCodeLine = 3105;
@@ -589,7 +589,7 @@ private object SCROLLBAR_POSITION_OnChange_23(object __EventInfo__)
                         } 
                     
                     __context__.SourceCodeLine = 3110;
-                    BROWSELIST (  __context__, GSBROWSE, (ushort)( postn ), (int)GIPAGINGVALUE, (ushort)( 1 )) ; 
+                    BROWSELIST (  __context__, GSBROWSE, (ushort)( postn ), (ushort)GIPAGINGVALUE, (ushort)( 1 )) ; 
                     } 
                 
                 } 
@@ -650,8 +650,8 @@ private object LIST_ADDTOQUEUE_OnPush_26(object __EventInfo__)
            
             __context__.SourceCodeLine = 3128;
             // Entry 0 of the GUID list is used as the item for the whole list. The last argument
-            // picks queue (1) rather than play now (0).
-            PLAYITEM (  __context__, GSLISTTYPE, GSGUID[ 0 ], (short)( 1 )) ; 
+            // picks queue (0) rather than play now (1).
+            PLAYITEM (  __context__, GSLISTTYPE, GSGUID[ 0 ], (ushort)( 0 )) ; 
             
             
         }
@@ -670,7 +670,7 @@ private object LIST_PLAYNOW_OnPush_27(object __EventInfo__)
            
            
             __context__.SourceCodeLine = 3133;
-            PLAYITEM (  __context__, GSLISTTYPE, GSGUID[ 0 ], (short)( 0 )) ; 
+            PLAYITEM (  __context__, GSLISTTYPE, GSGUID[ 0 ], (ushort)( 1 )) ; 
             
             
         }
@@ -690,7 +690,7 @@ private object THUMBSDOWN_OnPush_28(object __EventInfo__)
            
             __context__.SourceCodeLine = 3138;
             // Each rating command is sent only while the feedback checked here is set.
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( THUMBSUP_ENABLED_FB.Value > 0 ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( THUMBSDOWN_ENABLED_FB.Value > 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 3138;
                 DOCOMMAND (  __context__, "ThumbsDown") ; 
@@ -713,7 +713,7 @@ private object THUMBSUP_OnPush_29(object __EventInfo__)
            
            
             __context__.SourceCodeLine = 3143;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( THUMBSDOWN_ENABLED_FB.Value > 0 ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( THUMBSUP_ENABLED_FB.Value > 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 3143;
                 DOCOMMAND (  __context__, "ThumbsUp") ; 
@@ -737,7 +737,7 @@ private object HOME_OnPush_30(object __EventInfo__)
            
             __context__.SourceCodeLine = 3149;
             // Home reloads the current list from item 1, using the current paging size.
-            BROWSELIST (  __context__, GSBROWSE, (ushort)( 1 ), (int)GIPAGINGVALUE, (ushort)( 1 )) ; 
+            BROWSELIST (  __context__, GSBROWSE, (ushort)( 1 ), (ushort)GIPAGINGVALUE, (ushort)( 1 )) ; 
             
             
         }
@@ -758,7 +758,7 @@ private object END_OnPush_31(object __EventInfo__)
             __context__.SourceCodeLine = 3155;
             // End starts the last page so that it ends on the final item. For example, 57 items
             // with 10 per page gives a start of 57 - 10 + 1 = 48, which shows items 48 to 57.
-            BROWSELIST (  __context__, GSBROWSE, (ushort)( (GILISTCOUNT - GIPAGINGVALUE) + 1 ), (int)GIPAGINGVALUE, (ushort)( 1 )) ; 
+            BROWSELIST (  __context__, GSBROWSE, (ushort)( (GILISTCOUNT - GIPAGINGVALUE) + 1 ), (ushort)GIPAGINGVALUE, (ushort)( 1 )) ; 
             
             
         }

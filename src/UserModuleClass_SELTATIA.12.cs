@@ -62,9 +62,9 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         GSLISTACTIONS = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
             GSLISTACTIONS [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
-        // Seven filter contexts, indexes 0 to 6, each at most 10 characters.
-        GSFILTERCONTEXT = new Crestron.Logos.SplusObjects.CrestronString[ 7 ];
-        for( uint i = 0; i < 7; i++ )
+        // Eight filter contexts, indexes 0 to 7, each at most 10 characters.
+        GSFILTERCONTEXT = new Crestron.Logos.SplusObjects.CrestronString[ 8 ];
+        for( uint i = 0; i < 8; i++ )
             GSFILTERCONTEXT [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 10, this );
         GSSERVER = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )

@@ -163,9 +163,9 @@ namespace UserModule_SELTATIA
                             __context__.SourceCodeLine = 936;
                             SLISTSUBTEXT  .UpdateValue ( Functions.Mid ( GSITEM[ GILISTINDEX ] ,  (int) ( (INDEX + 1) ) ,  (int) ( ((BRACKPOS - INDEX) - 1) ) )  ) ; 
                             __context__.SourceCodeLine = 937;
-                            // INDEX - 1 drops the character just before "(". This is usually the
+                            // INDEX - 2 drops the character just before "(". This is usually the
                             // separating space.
-                            GSITEM [ GILISTINDEX]  .UpdateValue ( Functions.Left ( GSITEM[ GILISTINDEX ] ,  (int) ( (INDEX - 1) ) )  ) ; 
+                            GSITEM [ GILISTINDEX]  .UpdateValue ( Functions.Left ( GSITEM[ GILISTINDEX ] ,  (int) ( (INDEX - 2) ) )  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 940;

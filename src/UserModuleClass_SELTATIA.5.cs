@@ -248,7 +248,7 @@ namespace UserModule_SELTATIA
             __context__.SourceCodeLine = 1202;
             // The numeric length is kept for the progress bar in SETTRACKTIME. A length of 0 keeps
             // that bar at 0.
-            GITRACKLEN = (int) ( Functions.Atoi( SECS__DOLLAR__ ) ) ; 
+            GITRACKLEN = (ushort) ( Functions.Atoi( SECS__DOLLAR__ ) ) ; 
             __context__.SourceCodeLine = 1203;
             TRACKLEN_FB  .UpdateValue ( MAKETIMESTRING (  __context__ ,  SECS__DOLLAR__ )  ) ; 
             
@@ -258,7 +258,7 @@ namespace UserModule_SELTATIA
             { 
             
             __context__.SourceCodeLine = 1208;
-            GITRACKTIME = (int) ( Functions.Atoi( SECS__DOLLAR__ ) ) ; 
+            GITRACKTIME = (ushort) ( Functions.Atoi( SECS__DOLLAR__ ) ) ; 
             __context__.SourceCodeLine = 1209;
             // The raw seconds text is passed through unchanged, next to the formatted time.
             TRACKTIME_SECONDS_FB  .UpdateValue ( SECS__DOLLAR__  ) ; 

@@ -1,29 +1,6 @@
 using System.Collections.Generic;
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
-using Crestron.Logos.SplusObjects.DigitalInputs;
-using Crestron.Logos.SplusObjects.DigitalOutputs;
-using Crestron.Logos.SplusObjects.AnalogInputs;
-using Crestron.Logos.SplusObjects.AnalogOutputs;
-using Crestron.Logos.SplusObjects.StringInputs;
-using Crestron.Logos.SplusObjects.StringOutputs;
-using Crestron.Logos.SplusObjects.BufferInputs;
-using Crestron.Logos.SplusObjects.Routing;
-using Crestron.Logos.SplusObjects.CrestronThread;
-using Crestron.Logos.SplusObjects.CrestronIO;
-using Crestron.Logos.SplusObjects.CrestronSockets;
-using Crestron.Logos.SplusObjects.CrestronWebSocketClient;
-using Crestron.Logos.SplusObjects.CrestronXml;
-using Crestron.Logos.SplusObjects.CrestronXml.XPath;
-using Crestron.Logos.SplusObjects.CrestronXml.Serialization;
-using SSMono;
-using SSMono.IO;
-using SSMono.Text;
-using SSMono.Text.RegularExpressions;
-using SSMono.Timers;
-using SSMono.Net;
-using SSMono.Security.Cryptography.X509Certificates;
-using Crestron.Logos.SplusObjects.SecureJSON;
 
 namespace UserModule_SELTATIA
 {
@@ -607,7 +584,7 @@ namespace UserModule_SELTATIA
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  RIGHTPART  !=  "-1" ) ))  ) 
                             {
                             __context__.SourceCodeLine = 1568;
-                            GITHUMBSDOWN = Functions.Atoi( RIGHTPART ) ; 
+                            GITHUMBSDOWN = (ushort)Functions.Atoi( RIGHTPART ) ; 
                             __context__.SourceCodeLine = 1569;
                             THUMBSDOWN_ENABLED_FB.Value = (ushort) ( (GITHUMBSDOWN + 1 + (3 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "LastFM" ) + 6 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "Rhapsody" ))) ) ; 
                             }
@@ -629,7 +606,7 @@ namespace UserModule_SELTATIA
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  RIGHTPART  !=  "-1" ) ))  ) 
                             {
                             __context__.SourceCodeLine = 1582;
-                            GITHUMBSUP = Functions.Atoi( RIGHTPART ) ; 
+                            GITHUMBSUP = (ushort)Functions.Atoi( RIGHTPART ) ; 
                             __context__.SourceCodeLine = 1583;
                             THUMBSUP_ENABLED_FB.Value = (ushort) ( (GITHUMBSUP + 1 + (3 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "LastFM" ) + 6 * Functions.BoolToInt( GSNOWPLAYINGSOURCE == "Rhapsody" ))) ) ; 
                             }
@@ -647,7 +624,7 @@ namespace UserModule_SELTATIA
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "TotalTracks" ) ) ) ) ) 
                         {
                         __context__.SourceCodeLine = 1594;
-                        GITOTALTRACKS = Functions.Atoi( RIGHTPART ) ; 
+                        GITOTALTRACKS = (ushort)Functions.Atoi( RIGHTPART ) ; 
                         __context__.SourceCodeLine = 1595;
                         // GBJUMP makes this one-shot. The first TotalTracks message after the flag
                         // is set jumps to the item numbered GITOTALTRACKS, sends the unmute after

@@ -402,7 +402,7 @@ namespace UserModule_SELTATIA
             
             __context__.SourceCodeLine = 1837;
             // Back is offered only when there is an entry behind the current one in slot 0.
-            BACK_ENABLE . Value = (ushort) ( Functions.BoolToInt( HISTORY[ 1 ] . COMMAND != "" ) ) ; 
+            BACK_ENABLE . Value = GIBACKAVAILABLE = (ushort) ( Functions.BoolToInt( HISTORY[ 1 ] . COMMAND != "" ) ) ; 
             __context__.SourceCodeLine = 1839;
             SHOWHISTORY (  __context__  ) ; 
             } 
@@ -544,7 +544,7 @@ namespace UserModule_SELTATIA
                 } 
             
             __context__.SourceCodeLine = 1910;
-            BACK_ENABLE . Value = (ushort) ( Functions.BoolToInt( HISTORY[ 1 ] . COMMAND != "" ) ) ; 
+            BACK_ENABLE . Value = GIBACKAVAILABLE = (ushort) ( Functions.BoolToInt( HISTORY[ 1 ] . COMMAND != "" ) ) ; 
             __context__.SourceCodeLine = 1911;
             SHOWHISTORY (  __context__  ) ; 
             } 
