@@ -83,13 +83,16 @@ namespace Example
                 case StringInput text:
                     text.SetValue( value );
                     break;
-                case BufferInput buffer:
-                    buffer.AddValue( value + "\r\n" );
+                case BufferInput:
+                    Receive( value + "\r\n" );
                     break;
                 default:
                     throw new ArgumentException( "bad value for " + name + ": " + value );
             }
         }
+
+        /// <summary>Adds text received from the server to IP_RX$, as it came.</summary>
+        public void Receive( string text ) { ( (BufferInput)inputs[ "IP_RX$" ] ).AddValue( text ); }
 
         private void OnOutput( object output )
         {
@@ -121,7 +124,7 @@ namespace Example
             }
             Status( 1 );
             try { tcp.Connect( serverHost, serverPort ); }
-            catch ( SocketException )
+            catch ( Exception e ) when ( e is SocketException || e is ObjectDisposedException )
             {
                 lock ( link ) client = null;
                 Status( 3 );
@@ -133,7 +136,7 @@ namespace Example
             {
                 int count;
                 while ( ( count = tcp.GetStream().Read( data, 0, data.Length ) ) > 0 )
-                    ( (BufferInput)inputs[ "IP_RX$" ] ).AddValue( Encoding.Latin1.GetString( data, 0, count ) );
+                    Receive( Encoding.Latin1.GetString( data, 0, count ) );
             }
             catch ( Exception e ) when ( e is IOException || e is ObjectDisposedException ) { }
             lock ( link )

@@ -346,6 +346,8 @@ namespace Crestron.Logos.SplusObjects
 
         protected void WaitForInitializationComplete()
         {
+            if ( initialized.IsSet )
+                return;
             if ( holder != Thread.CurrentThread ) { initialized.Wait(); return; }
             int held = depth;
             depth = 1;
