@@ -88,6 +88,24 @@ namespace Tests
         }
 
         [Fact]
+        public void FieldsKeepQuotedSpacesAndEscapesAndDurationsLoseLeadingZeros()
+        {
+            using Panel panel = new Panel( withServer: false );
+            int mark = panel.Mark;
+            panel.Receive( "BeginTitles Total=3 Start=1 Alpha=0" );
+            panel.Receive( "  Title t1 \"Say \\\"hi\\\" \\\\ now\" 00:00:00 4 \"A \\\"B\\\"\" \"\" 0 \"\" \"\"" );
+            panel.Receive( "  Title t2 Plain 01:02:03 4 Artist Album 0 \"\" \"\"" );
+            panel.Receive( "  Album {al3} \"Odd () Pair ()\" 0 \"\" \"\"" );
+            panel.Receive( "EndTitles NoMore" );
+            panel.WaitFor( "LISTITEM$[3]", "Odd () Pair ()", mark );
+            Assert.Equal( "Say \"hi\" \\ now", panel.Last( "LISTITEM$[1]" ) );
+            Assert.Equal( "A \"B\"  ", panel.Last( "LISTSUBTEXT$[1]" ) );
+            Assert.Equal( "Plain", panel.Last( "LISTITEM$[2]" ) );
+            Assert.Equal( "Artist  1:02", panel.Last( "LISTSUBTEXT$[2]" ) );
+            Assert.Equal( "", panel.Last( "LISTSUBTEXT$[3]" ) );
+        }
+
+        [Fact]
         public void PagingAsksForTheRightStart()
         {
             using Panel panel = new Panel();

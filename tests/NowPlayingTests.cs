@@ -143,7 +143,7 @@ namespace Tests
             Receive( panel, "SeekAvailable=False" );
             mark = panel.Mark;
             panel.Set( "SEEK_FORWARD", "1" );
-            panel.WaitSent( "Status", panel.Command( "Status" ) );
+            panel.Flush();
             panel.Set( "SEEK_FORWARD", "0" );
             Assert.DoesNotContain( panel.Sent( mark ), c => c.StartsWith( "Seek" ) );
         }
@@ -175,8 +175,8 @@ namespace Tests
             panel.WaitFor( "THUMBSDOWN_ENABLED_FB", "1", mark );
             panel.Press( "THUMBSUP" );
             panel.Press( "THUMBSDOWN" );
-            panel.WaitSent( "Status", panel.Command( "Status" ) );
-            Assert.Equal( new[] { "ThumbsDown", "Status" }, panel.Sent( mark ) );
+            panel.Flush();
+            Assert.Equal( new[] { "ThumbsDown" }, panel.Sent( mark ) );
         }
 
         [Fact]

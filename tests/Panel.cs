@@ -37,6 +37,13 @@ namespace Tests
             Host.Set( name, "0" );
         }
 
+        /// <summary>Presses the button and returns the given mark, for ExpectSent.</summary>
+        public int Press( string name, int mark )
+        {
+            Press( name );
+            return mark;
+        }
+
         /// <summary>Adds a line to IP_RX$ as the server would send it.</summary>
         public void Receive( string line ) { Host.Set( "IP_RX$", line ); }
 
@@ -94,11 +101,29 @@ namespace Tests
             Index( e => e.Name == "CONTEXT_BUTTON_4$", at, "end of the list at " + position );
         }
 
-        /// <summary>Waits until the commands have gone to the server, in this order, from the given mark on.</summary>
-        public void ExpectSent( int from, params string[] commands )
+        /// <summary>
+        /// Waits until every event raised before has run to its end: a volume change goes out, and
+        /// then a command sent after it. Flush's own two commands are left out of Sent.
+        /// </summary>
+        public void Flush()
         {
-            foreach ( string command in commands )
-                from = Index( e => e.Name == "IP_TX$" && e.Value == command + "\r\n", from, "command " + command ) + 1;
+            int mark = Mark;
+            Set( "DIRECT_VOLUME", "5" );
+            WaitSent( "SetVolume 5", mark );
+            WaitSent( "Status", Command( "Status" ) );
+        }
+
+        /// <summary>Waits until the keyboard page has been pulsed and the module is ready for its text.</summary>
+        public void WaitKeyboard( int from ) { WaitValues( "PAGE_KB_FB", from, "1", "0" ); }
+
+        /// <summary>Waits until the commands have gone to the server, in this order, from the given mark on.</summary>
+        public void ExpectSent( int from, params string[] commands ) { WaitValues( "IP_TX$", from, commands.Select( c => c + "\r\n" ).ToArray() ); }
+
+        /// <summary>Waits until the output has taken these values, in this order, from the given mark on.</summary>
+        public void WaitValues( string name, int from, params string[] values )
+        {
+            foreach ( string value in values )
+                from = Index( e => e.Name == name && e.Value == value, from, name + " " + value ) + 1;
         }
 
         public string WaitFor( string name, string value, int from = 0, int limit = Limit ) { return WaitFor( name, v => v == value, from, value, limit ); }
@@ -138,7 +163,7 @@ namespace Tests
         }
 
         /// <summary>The commands sent to the server on IP_TX$ from the given mark on.</summary>
-        public List<string> Sent( int from = 0 ) { return Values( "IP_TX$", from ).Select( v => v.TrimEnd( '\r', '\n' ) ).ToList(); }
+        public List<string> Sent( int from = 0 ) { return Values( "IP_TX$", from ).Select( v => v.TrimEnd( '\r', '\n' ) ).Where( c => c != "SetVolume 5" && c != "Status" ).ToList(); }
 
         public void WaitSent( string command, int from = 0 ) { ExpectSent( from, command ); }
 
