@@ -62,7 +62,7 @@ namespace Tests
             panel.Connect();
             int mark = panel.Command( "BrowseNothing" );
             panel.WaitFor( "CAPTION", "No Items Found.", mark );
-            Assert.Equal( "65535", panel.Last( "SCROLLBAR_FB" ) );
+            panel.WaitFor( "SCROLLBAR_FB", "65535", mark );
         }
 
         [Theory]

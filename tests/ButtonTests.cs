@@ -48,7 +48,7 @@ namespace Tests
             mark = panel.Mark;
             panel.Set( "PAGE_FB", "0" );
             panel.WaitFor( "CONTEXT_BUTTON_3$", "Favorites", mark );
-            Assert.Equal( "", panel.Last( "CONTEXT_BUTTON_4$" ) );
+            panel.WaitFor( "CONTEXT_BUTTON_4$", "", mark );
             panel.Set( "PAGE_FB", "1" );
             panel.WaitFor( "CONTEXT_BUTTON_3$", "Search", mark );
             mark = panel.Mark;

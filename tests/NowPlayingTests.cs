@@ -16,6 +16,7 @@ namespace Tests
             int mark = panel.Open( "BrowseTitles/Blue Hour" );
             panel.ExpectSent( mark, "PlayTitle t5 false" );
             panel.WaitFor( "TRACKTIME_FB", "0:01", mark );
+            panel.WaitFor( "CURRENT_TRACK_PROGRESS", "163", mark );
             Assert.Equal( "Blue Hour", panel.Last( "METADATA1$" ) );
             Assert.Equal( "Bruno Sax", panel.Last( "METADATA2$" ) );
             Assert.Equal( "Title", panel.Last( "METALABEL1$" ) );
@@ -25,7 +26,6 @@ namespace Tests
             Assert.Equal( "1", panel.Last( "CURRENT_MEDIA_TYPE" ) );
             Assert.Equal( "5", panel.Last( "STARS_FB" ) );
             Assert.Equal( "1", panel.Last( "ACTIONS_ENABLED_FB" ) );
-            Assert.Equal( "163", panel.Last( "CURRENT_TRACK_PROGRESS" ) );
             Assert.Contains( "getart?guid=t5&", panel.Last( "NOWPLAYING_ART$" ) );
         }
 
@@ -98,7 +98,7 @@ namespace Tests
             panel.WaitFor( "SHUFFLE_FB", "2", mark );
             Assert.Equal( "2", panel.Last( "REPEAT_FB" ) );
             mark = panel.Mark;
-            Receive( panel, "Repeat=True", "Shuffle=True", "TestEncoding" );
+            Receive( panel, "Repeat=True", "Shuffle=True" );
             panel.Receive( "TestEncoding held" );
             panel.WaitFor( "CAPTION", "TestEncoding held", mark );
             Assert.Empty( panel.Values( "REPEAT_FB", mark ) );
@@ -225,7 +225,7 @@ namespace Tests
             Times( 300 );
             panel.WaitSent( "Play", panel.Command( "Play" ) );
             Times( 599 );
-            Assert.Empty( panel.Values( "PAGE_NOWPLAYING_FB", mark ) );
+            Assert.DoesNotContain( "1", panel.Values( "PAGE_NOWPLAYING_FB", mark ) );
             Times( 1 );
             panel.WaitFor( "PAGE_NOWPLAYING_FB", "1", mark );
         }

@@ -104,17 +104,9 @@ namespace Crestron.Logos.SplusLibrary
         }
 
         /// <summary>Takes one line through delimiter out of the buffer; a partial line stays there.</summary>
-        public static string Gather( string delimiter, CrestronString buffer )
-        {
-            lock ( buffer )
-                return Remove( delimiter, buffer );
-        }
+        public static string Gather( string delimiter, CrestronString buffer ) { return Remove( delimiter, buffer ); }
 
-        public static void ClearBuffer( CrestronString buffer )
-        {
-            lock ( buffer )
-                buffer.Set( "" );
-        }
+        public static void ClearBuffer( CrestronString buffer ) { buffer.Set( "" ); }
 
         public static int GetLastModifiedArrayIndex( SignalEventArgs args ) { return args.ArrayIndex; }
 

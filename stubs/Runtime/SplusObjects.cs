@@ -3,6 +3,7 @@
 // calls. A host creates the module, sets inputs and is told of each output change.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using Amib.Threading.Internal;
 
@@ -58,22 +59,24 @@ namespace Crestron.Logos.SplusObjects
         public InputChangeHandlerWrapper( SmartThreadSPLUSGLobalEventHandler handler, bool unused ) { Handler = handler; }
     }
 
-    /// <summary>An input of the module. Each event runs on a thread of its own, in the order set.</summary>
+    /// <summary>
+    /// An input of the module. Each change is an event on a thread of its own: in the order the
+    /// host set them, the event takes on the new value and then runs the handlers it raises.
+    /// </summary>
     public abstract class InputBase
     {
-        protected readonly SplusObject Owner;
+        private readonly SplusObject owner;
         private readonly int arrayIndex;
 
         protected InputBase( uint join, uint baseJoin, SplusObject owner, bool inArray )
         {
-            Owner = owner;
+            this.owner = owner;
             arrayIndex = inArray ? (int)( join - baseJoin + 1 ) : 0;
         }
 
-        protected void Raise( List<InputChangeHandlerWrapper> handlers )
+        protected void Raise( Action apply, params List<InputChangeHandlerWrapper>[] handlers )
         {
-            foreach ( InputChangeHandlerWrapper wrapper in handlers )
-                Owner.Dispatch( wrapper.Handler, new SignalEventArgs( arrayIndex ) );
+            owner.Dispatch( apply, handlers.SelectMany( list => list ).Select( wrapper => wrapper.Handler ).ToList(), new SignalEventArgs( arrayIndex ) );
         }
     }
 
@@ -81,6 +84,7 @@ namespace Crestron.Logos.SplusObjects
     {
         public readonly List<InputChangeHandlerWrapper> OnDigitalPush = new List<InputChangeHandlerWrapper>();
         public readonly List<InputChangeHandlerWrapper> OnDigitalChange = new List<InputChangeHandlerWrapper>();
+        private ushort level;
 
         public DigitalInput( uint join, SplusObject owner ) : base( join, join, owner, false ) { }
         public DigitalInput( uint join, uint baseJoin, SplusObject owner ) : base( join, baseJoin, owner, true ) { }
@@ -90,13 +94,14 @@ namespace Crestron.Logos.SplusObjects
         /// <summary>Set by the host: Push runs on the rising edge, Change on every change.</summary>
         public void SetValue( ushort value )
         {
-            ushort level = (ushort)( value != 0 ? 1 : 0 );
-            if ( level == Value )
+            ushort next = (ushort)( value != 0 ? 1 : 0 );
+            if ( next == level )
                 return;
-            Value = level;
-            if ( level == 1 )
-                Raise( OnDigitalPush );
-            Raise( OnDigitalChange );
+            level = next;
+            if ( next == 1 )
+                Raise( () => Value = next, OnDigitalPush, OnDigitalChange );
+            else
+                Raise( () => Value = next, OnDigitalChange );
         }
     }
 
@@ -109,11 +114,7 @@ namespace Crestron.Logos.SplusObjects
 
         public ushort UshortValue { get; private set; }
 
-        public void SetValue( ushort value )
-        {
-            UshortValue = value;
-            Raise( OnAnalogChange );
-        }
+        public void SetValue( ushort value ) { Raise( () => UshortValue = value, OnAnalogChange ); }
     }
 
     public class StringInput : CrestronString
@@ -125,9 +126,7 @@ namespace Crestron.Logos.SplusObjects
 
         public void SetValue( string value )
         {
-            Set( value );
-            foreach ( InputChangeHandlerWrapper wrapper in OnSerialChange )
-                owner.Dispatch( wrapper.Handler, new SignalEventArgs( 0 ) );
+            owner.Dispatch( () => Set( value ), OnSerialChange.Select( wrapper => wrapper.Handler ).ToList(), new SignalEventArgs( 0 ) );
         }
     }
 
@@ -141,10 +140,7 @@ namespace Crestron.Logos.SplusObjects
 
         public void AddValue( string value )
         {
-            lock ( this )
-                Set( ToString() + value );
-            foreach ( InputChangeHandlerWrapper wrapper in OnSerialChange )
-                owner.Dispatch( wrapper.Handler, new SignalEventArgs( 0 ) );
+            owner.Dispatch( () => Set( ToString() + value ), OnSerialChange.Select( wrapper => wrapper.Handler ).ToList(), new SignalEventArgs( 0 ) );
         }
     }
 
@@ -275,13 +271,18 @@ namespace Crestron.Logos.SplusObjects
 
         internal void NotifyOutput( object output ) { OutputChanged?.Invoke( output ); }
 
-        internal void Dispatch( SmartThreadSPLUSGLobalEventHandler handler, SignalEventArgs args )
+        internal void Dispatch( Action apply, List<SmartThreadSPLUSGLobalEventHandler> handlers, SignalEventArgs args )
         {
             long ticket = TakeTicket();
             new Thread( () =>
             {
                 Enter( ticket );
-                try { handler( args ); }
+                try
+                {
+                    apply();
+                    foreach ( SmartThreadSPLUSGLobalEventHandler handler in handlers )
+                        handler( args );
+                }
                 finally { Exit(); }
             } ) { IsBackground = true }.Start();
         }
@@ -319,7 +320,10 @@ namespace Crestron.Logos.SplusObjects
             running = null;
         }
 
-        /// <summary>Lets other events of the running module go ahead while this one sleeps.</summary>
+        /// <summary>
+        /// Lets the module's other events go ahead while this one sleeps. Without a sleep it goes on
+        /// after the events raised so far; after a sleep, after those raised while it slept too.
+        /// </summary>
         internal static void Yield( int milliseconds )
         {
             SplusObject module = running;
@@ -329,10 +333,15 @@ namespace Crestron.Logos.SplusObjects
                 return;
             }
             int held = module.depth;
+            long ticket = milliseconds == 0 ? module.TakeTicket() : 0;
             module.depth = 1;
             module.Exit();
-            Thread.Sleep( milliseconds );
-            module.Enter( module.TakeTicket() );
+            if ( milliseconds > 0 )
+            {
+                Thread.Sleep( milliseconds );
+                ticket = module.TakeTicket();
+            }
+            module.Enter( ticket );
             module.depth = held;
         }
 
