@@ -74,6 +74,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AMusicOnlyServerSetsTheConfigurationAndClearQueueOpensTheTopMenu()
+        {
+            using Panel panel = new Panel();
+            panel.Connect();
+            int mark = panel.Mark;
+            foreach ( string state in new[] { "SupportsVideos=False", "SupportsRecordedTv=False", "SupportsMovies=False", "SupportsPictures=False", "SupportsStatus=True", "NowPlayingType=Music" } )
+                panel.Receive( "ReportState Kitchen " + state );
+            panel.WaitFor( "CONFIGURAITON_FB", "1", mark );
+            panel.Press( "CLEARQUEUE" );
+            panel.ExpectSent( mark, "ClearNowPlaying", "BrowseTopMenu 1 10" );
+            panel.Flush();
+            Assert.DoesNotContain( "navigate nowplaying", panel.Sent( mark ) );
+        }
+
+        [Fact]
         public void GoBackRecallsTheLocalHistoryWithItsFilters()
         {
             using Panel panel = new Panel();
