@@ -263,7 +263,7 @@ namespace Crestron.Logos.SplusObjects
         public abstract void LogosSplusInitialize();
         public abstract object FunctionMain( object obj );
 
-        /// <summary>Raised with the output object each time an output is set to a new value.</summary>
+        /// <summary>Raised with the output object when an output changes; a string output raises it at every update.</summary>
         public event Action<object> OutputChanged;
 
         /// <summary>The host says initialisation is complete; WaitForInitializationComplete returns.</summary>
