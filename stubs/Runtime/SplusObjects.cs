@@ -76,7 +76,7 @@ namespace Crestron.Logos.SplusObjects
 
         protected void Raise( Action apply, params List<InputChangeHandlerWrapper>[] handlers )
         {
-            owner.Dispatch( apply, handlers.SelectMany( list => list ).Select( wrapper => wrapper.Handler ).ToList(), new SignalEventArgs( arrayIndex ) );
+            owner.Dispatch( apply, handlers.SelectMany( list => list ), new SignalEventArgs( arrayIndex ) );
         }
     }
 
@@ -126,7 +126,7 @@ namespace Crestron.Logos.SplusObjects
 
         public void SetValue( string value )
         {
-            owner.Dispatch( () => Set( value ), OnSerialChange.Select( wrapper => wrapper.Handler ).ToList(), new SignalEventArgs( 0 ) );
+            owner.Dispatch( () => Set( value ), OnSerialChange, new SignalEventArgs( 0 ) );
         }
     }
 
@@ -140,7 +140,7 @@ namespace Crestron.Logos.SplusObjects
 
         public void AddValue( string value )
         {
-            owner.Dispatch( () => Set( ToString() + value ), OnSerialChange.Select( wrapper => wrapper.Handler ).ToList(), new SignalEventArgs( 0 ) );
+            owner.Dispatch( () => Set( ToString() + value ), OnSerialChange, new SignalEventArgs( 0 ) );
         }
     }
 
@@ -271,8 +271,9 @@ namespace Crestron.Logos.SplusObjects
 
         internal void NotifyOutput( object output ) { OutputChanged?.Invoke( output ); }
 
-        internal void Dispatch( Action apply, List<SmartThreadSPLUSGLobalEventHandler> handlers, SignalEventArgs args )
+        internal void Dispatch( Action apply, IEnumerable<InputChangeHandlerWrapper> wrappers, SignalEventArgs args )
         {
+            List<SmartThreadSPLUSGLobalEventHandler> handlers = wrappers.Select( wrapper => wrapper.Handler ).ToList();
             long ticket = TakeTicket();
             new Thread( () =>
             {
