@@ -278,12 +278,12 @@ private object DIRECT_VOLUME_OnChange_16(object __EventInfo__)
         {
             CrestronString VOLCOMMAND;
            SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
-            VOLCOMMAND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 12, this );
+            VOLCOMMAND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 13, this );
             
             
             __context__.SourceCodeLine = 3016;
-            // The command buffer holds 12 characters. "SetVolume " is 10 of them, which leaves
-            // room for a two-digit level. A wider number would not fit.
+            // The command buffer holds 13 characters. "SetVolume " is 10 of them, which leaves
+            // room for a level up to three digits, the top of the 0-100 scale.
             VOLCOMMAND  .UpdateValue ( "SetVolume " + Functions.ItoA (  (int) ( DIRECT_VOLUME  .UshortValue ) ) ) ; 
             __context__.SourceCodeLine = 3017;
             DOCOMMAND (  __context__, VOLCOMMAND) ; 
@@ -758,7 +758,7 @@ private object END_OnPush_31(object __EventInfo__)
             __context__.SourceCodeLine = 3155;
             // End starts the last page so that it ends on the final item. For example, 57 items
             // with 10 per page gives a start of 57 - 10 + 1 = 48, which shows items 48 to 57.
-            BROWSELIST (  __context__, GSBROWSE, (ushort)( (GILISTCOUNT - GIPAGINGVALUE) + 1 ), (ushort)GIPAGINGVALUE, (ushort)( 1 )) ; 
+            BROWSELIST (  __context__, GSBROWSE, (ushort)( Functions.Max( GILISTCOUNT - GIPAGINGVALUE, 0 ) + 1 ), (ushort)GIPAGINGVALUE, (ushort)( 1 )) ; 
             
             
         }

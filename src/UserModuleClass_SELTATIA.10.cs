@@ -143,7 +143,7 @@ namespace UserModule_SELTATIA
             if ( Functions.TestForTrue  ( (Functions.BoolToInt ( PREV_ENABLE  .Value != 0 ) ))  ) 
                 { 
                 __context__.SourceCodeLine = 2625;
-                B = (ushort) ( (GILISTSTARTPOS - GIPAGINGVALUE) ) ; 
+                B = (ushort) ( Functions.Max( GILISTSTARTPOS - GIPAGINGVALUE, 0 ) ) ; 
                 __context__.SourceCodeLine = 2626;
                 if ( Functions.TestForTrue  ( (Functions.BoolToInt ( B < 1 ) ))  ) 
                     {

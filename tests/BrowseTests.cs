@@ -65,6 +65,17 @@ namespace Tests
             panel.WaitFor( "SCROLLBAR_FB", "65535", mark );
         }
 
+        [Fact]
+        public void APlainBrowseIsNotNarrowedByAnEarlierFilter()
+        {
+            using Panel panel = new Panel();
+            panel.Connect();
+            int mark = panel.Open( "BrowseMovieTitles/The Long Orbit" );
+            panel.WaitFor( "LISTITEM$[1]", "Launch", mark );
+            mark = panel.Command( "BrowseMovieTitles" );
+            panel.WaitFor( "LISTITEM$[1]", "Dinner Rush", mark );
+        }
+
         [Theory]
         [InlineData( "BrowseTitles", "Blue Hour", "Bruno Sax  6:42", "1" )]
         [InlineData( "BrowseAlbums", "Blue Hour", "Bruno Sax", "1" )]
@@ -110,8 +121,14 @@ namespace Tests
         {
             using Panel panel = new Panel();
             panel.Connect();
+            int mark = panel.Command( "BrowseArtists" );
+            panel.WaitList( "1-3 of 3", mark );
+            mark = panel.Mark;
+            panel.Press( "END" );
+            panel.WaitSent( "BrowseArtists 1 10", mark );
+            panel.WaitList( "1-3 of 3", mark );
             panel.Set( "LISTITEMSCOUNT", "3" );
-            int mark = panel.Command( "BrowseTitles" );
+            mark = panel.Command( "BrowseTitles" );
             panel.WaitList( "1-3 of 8", mark );
             var steps = new[] { ( "NEXTPAGE", "BrowseTitles 4 3", "4-6 of 8" ), ( "END", "BrowseTitles 6 3", "6-8 of 8" ),
                 ( "PREVPAGE", "BrowseTitles 3 3", "3-5 of 8" ), ( "HOME", "BrowseTitles 1 3", "1-3 of 8" ) };
@@ -129,6 +146,14 @@ namespace Tests
             mark = panel.Mark;
             panel.Set( "SCROLLBAR_POSITION", "65535" );
             panel.WaitSent( "BrowseTitles 1 3", mark );
+            panel.WaitList( "1-3 of 8", mark );
+            mark = panel.Mark;
+            panel.Set( "SCROLLBAR_POSITION", "45000" );
+            panel.WaitList( "2-4 of 8", mark );
+            mark = panel.Mark;
+            panel.Press( "PREVPAGE" );
+            panel.WaitSent( "BrowseTitles 1 3", mark );
+            panel.WaitList( "1-3 of 8", mark );
         }
 
         [Fact]

@@ -108,12 +108,9 @@ namespace Tests
             using Panel panel = new Panel();
             panel.Connect();
             int mark = panel.Mark;
-            panel.Set( "DIRECT_VOLUME", "35" );
-            panel.ExpectSent( mark, "SetVolume 35" );
-            panel.WaitFor( "VOLUME_FB", "35", mark );
-            // The command buffer holds 12 characters, so a three-digit level loses its last digit.
             panel.Set( "DIRECT_VOLUME", "100" );
-            panel.ExpectSent( mark, "SetVolume 10" );
+            panel.ExpectSent( mark, "SetVolume 100" );
+            panel.WaitFor( "VOLUME_FB", "100", mark );
         }
     }
 }

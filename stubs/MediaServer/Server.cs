@@ -201,7 +201,7 @@ public class Server
                 Send(client, player.State().Select(s => $"ReportState {player.Name} {s.Key}={s.Value}"));
                 break;
             case "navigate":
-                SendUi(client, "Navigate NowPlaying");
+                SendUi(client, "Navigate " + arg);
                 break;
             case "play": player.Play(); break;
             case "pause": player.Pause(); break;
@@ -275,7 +275,8 @@ public class Server
         if (!push)
         {
             if (value.Equals("Clear", Ignore))
-                client.Filters.RemoveAll(f => f.Context.Equals(context, Ignore));
+                client.Filters.RemoveAll(f => f.Context.Equals(context, Ignore)
+                    || context.Equals("Media", Ignore) && f.Context is "Movie" or "Dvr" or "Video" or "Picture");
             return;
         }
         int equals = value.IndexOf('=');
