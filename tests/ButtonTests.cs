@@ -27,7 +27,9 @@ namespace Tests
             panel.ExpectSent( mark, "ClearNowPLaying" );
             panel.WaitFor( "CAPTION", "Music", mark );
             panel.WaitFor( "CONTEXT_BUTTON_3$", "Favorites", mark );
-            panel.ExpectSent( panel.Press( "CONTEXTBUTTON3", panel.Mark ), "BrowseFavorites 1 10" );
+            mark = panel.Mark;
+            panel.Press( "CONTEXTBUTTON3" );
+            panel.ExpectSent( mark, "BrowseFavorites 1 10" );
 
             mark = panel.Mark;
             panel.Press( "CONTEXTBUTTON4" );

@@ -37,13 +37,6 @@ namespace Tests
             Host.Set( name, "0" );
         }
 
-        /// <summary>Presses the button and returns the given mark, for ExpectSent.</summary>
-        public int Press( string name, int mark )
-        {
-            Press( name );
-            return mark;
-        }
-
         /// <summary>Adds a line to IP_RX$ as the server would send it.</summary>
         public void Receive( string line ) { Host.Set( "IP_RX$", line ); }
 

@@ -333,17 +333,18 @@ namespace Crestron.Logos.SplusObjects
                 Thread.Sleep( milliseconds );
                 return;
             }
-            int held = module.depth;
-            long ticket = milliseconds == 0 ? module.TakeTicket() : 0;
-            module.depth = 1;
-            module.Exit();
-            if ( milliseconds > 0 )
-            {
-                Thread.Sleep( milliseconds );
-                ticket = module.TakeTicket();
-            }
-            module.Enter( ticket );
-            module.depth = held;
+            module.Release( milliseconds == 0 ? module.TakeTicket() : null, () => Thread.Sleep( milliseconds ) );
+        }
+
+        /// <summary>Lets the module's other events run during pause, then goes on at ticket, or when none is given, after those raised by then.</summary>
+        private void Release( long? ticket, Action pause )
+        {
+            int held = depth;
+            depth = 1;
+            Exit();
+            pause();
+            Enter( ticket ?? TakeTicket() );
+            depth = held;
         }
 
         protected SplusExecutionContext SplusThreadStartCode( SignalEventArgs args ) { Enter(); return new SplusExecutionContext(); }
@@ -359,12 +360,7 @@ namespace Crestron.Logos.SplusObjects
             if ( initialized.IsSet )
                 return;
             if ( holder != Thread.CurrentThread ) { initialized.Wait(); return; }
-            int held = depth;
-            depth = 1;
-            Exit();
-            initialized.Wait();
-            Enter( TakeTicket() );
-            depth = held;
+            Release( null, initialized.Wait );
         }
 
         protected void Print( string format, params object[] args ) { Console.WriteLine( string.Format( format, args ).TrimEnd( '\r', '\n' ) ); }
