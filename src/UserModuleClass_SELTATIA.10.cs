@@ -368,7 +368,7 @@ namespace UserModule_SELTATIA
             if ( Functions.TestForTrue  ( (Functions.BoolToInt ( GSCONTEXT3__DOLLAR__ == "Clear Queue" ) ))  ) 
                 { 
                 __context__.SourceCodeLine = 2738;
-                DOCOMMAND (  __context__ , (CrestronString)( "ClearNowPLaying")) ; 
+                DOCOMMAND (  __context__ , (CrestronString)( "ClearNowPlaying")) ; 
                 __context__.SourceCodeLine = 2740;
                 if ( Functions.TestForTrue  ( (Functions.BoolToInt ( GIUICAPABILITIES == 0 ) ))  ) 
                     { 

@@ -397,6 +397,14 @@ namespace UserModule_SELTATIA
                     PAGEFLIP (  __context__ , (ushort)( 5 )) ; 
                     }
                 
+                __context__.SourceCodeLine = 717;
+                // An empty now-playing list clears the transport.
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( GSBROWSE  == "NowPlaying") )  ) ) 
+                    {
+                    __context__.SourceCodeLine = 717;
+                    CLEARTRANSPORT ( __context__ ) ; 
+                    }
+                
                 } 
             
             else 
@@ -725,9 +733,8 @@ namespace UserModule_SELTATIA
         
         
         __context__.SourceCodeLine = 857;
-        // The article is searched anywhere in the string, not only at the start. A match in
-        // mid-title also removes everything up to and including it.
-        if ( Functions.TestForTrue  ( ( Functions.Find( "The " , IN__DOLLAR__ ))  ) ) 
+        // The article is dropped only at the start of the string.
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( "The " , IN__DOLLAR__ ) == 1 ))  ) ) 
             {
             __context__.SourceCodeLine = 858;
             TEMPFIRST  .UpdateValue ( Functions.Remove ( "The " , IN__DOLLAR__ , (int)( 1 ) )  ) ; 
@@ -736,7 +743,7 @@ namespace UserModule_SELTATIA
         else 
             {
             __context__.SourceCodeLine = 859;
-            if ( Functions.TestForTrue  ( ( Functions.Find( "A " , IN__DOLLAR__ ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( "A " , IN__DOLLAR__ ) == 1 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 860;
                 TEMPFIRST  .UpdateValue ( Functions.Remove ( "A " , IN__DOLLAR__ )  ) ; 

@@ -107,12 +107,11 @@ namespace UserModule_SELTATIA
                         
                         __context__.SourceCodeLine = 914;
                         // Drops one leading zero. "03:25" becomes "3:25", and "01:02:03" becomes
-                        // "1:02:03". Mid takes 4 characters from position 2, which covers the rest
-                        // of "m:ss" but cuts a longer string such as "01:02:03" to "1:02".
+                        // "1:02:03". Mid takes the rest of the string from position 2.
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Left( SDURATION, 1 ) == "0" ))  ) ) 
                             {
                             __context__.SourceCodeLine = 914;
-                            SDURATION  .UpdateValue ( Functions.Mid ( SDURATION ,  (int) ( 2 ) ,  (int) ( 4 ) )  ) ; 
+                            SDURATION  .UpdateValue ( Functions.Mid ( SDURATION ,  (int) ( 2 ) ,  (int) ( (Functions.Length( SDURATION ) - 1) ) )  ) ; 
                             }
                         
                         }

@@ -370,6 +370,11 @@ namespace UserModule_SELTATIA
                 __context__.SourceCodeLine = 1254;
                 } 
             
+            __context__.SourceCodeLine = 1266;
+            // A box with buttons stays until it is answered, so the close timers of an earlier
+            // instant box or status message are cancelled.
+            CancelWait ( "MESSAGEBOXDISPLAY" ) ; 
+            CancelWait ( "__SPLS_TMPVAR__WAITLABEL_0__" ) ; 
             __context__.SourceCodeLine = 1267;
             DIALOG_BUTTONS  .Value = (ushort) ( DBUTTONS ) ; 
             __context__.SourceCodeLine = 1268;

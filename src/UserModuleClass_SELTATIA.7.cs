@@ -287,12 +287,13 @@ namespace UserModule_SELTATIA
         
         __context__.SourceCodeLine = 1778;
         // The server's filter for the current context is cleared before re-pushing. Tokens are
-        // sent with DOCOMMAND directly, so GSFILTERS stays empty here.
+        // sent with DOCOMMAND directly, and GSFILTERS takes the re-applied filters, so the next
+        // history entry keeps them.
         TMP  .UpdateValue ( "Set" + GSFILTERCONTEXT [ GIBROWSINGMEDIA ] + "Filter Clear"  ) ; 
         __context__.SourceCodeLine = 1779;
         DOCOMMAND (  __context__ , (CrestronString)( TMP )) ; 
         __context__.SourceCodeLine = 1781;
-        GSFILTERS  .UpdateValue ( ""  ) ; 
+        GSFILTERS  .UpdateValue ( REFFILTERS__DOLLAR__  ) ; 
         __context__.SourceCodeLine = 1782;
         // The filters are parsed from a local copy, so the string passed in, usually a history
         // entry, keeps its text.
@@ -474,7 +475,7 @@ namespace UserModule_SELTATIA
                 __context__.SourceCodeLine = 1872;
                 CLEARLIST (  __context__  ) ; 
                 __context__.SourceCodeLine = 1875;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "Browse" , HISTORY [ 1 ] . COMMAND ) > 0 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "Browse" , HISTORY [ HOFFSET ] . COMMAND ) > 0 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1877;
                     IPOS1 = (ushort) ( Functions.Find( " " , HISTORY[ HOFFSET ] . COMMAND ) ) ; 

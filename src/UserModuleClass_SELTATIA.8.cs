@@ -368,7 +368,7 @@ namespace UserModule_SELTATIA
         
         __context__.SourceCodeLine = 2137;
         int __SPLS_TMPVAR__SWTCH_3__ = ((int)DIRECTION);
-        if(__SPLS_TMPVAR__SWTCH_3__ == Functions.BoolToInt (Functions.TestForTrue ( 0 ) && Functions.TestForTrue ( Functions.BoolToInt( !(NEXT_ENABLE.Value == 0))) ))
+        if(Functions.TestForTrue ( Functions.BoolToInt( __SPLS_TMPVAR__SWTCH_3__ == 0 ) ) && Functions.TestForTrue ( Functions.BoolToInt( !(NEXT_ENABLE.Value == 0))) )
             { 
             __context__.SourceCodeLine = 2142;
             // The next page starts GIPAGINGVALUE items after the current start. A start past
@@ -388,10 +388,10 @@ namespace UserModule_SELTATIA
             BROWSELIST (  __context__ , GSBROWSE, (ushort)( I__DATAINDEX ), (ushort)( I__LIMIT ), (ushort)( 1 )) ; 
             }
         
-        else if(__SPLS_TMPVAR__SWTCH_3__ == Functions.BoolToInt (Functions.TestForTrue ( 1 ) && Functions.TestForTrue ( Functions.BoolToInt( !(PREV_ENABLE.Value == 0))) ))
+        else if(Functions.TestForTrue ( Functions.BoolToInt( __SPLS_TMPVAR__SWTCH_3__ == 1 ) ) && Functions.TestForTrue ( Functions.BoolToInt( !(PREV_ENABLE.Value == 0))) )
             { 
             __context__.SourceCodeLine = 2152;
-            I__DATAINDEX = (ushort) ( (GILISTSTARTPOS - GIPAGINGVALUE) ) ; 
+            I__DATAINDEX = (ushort) ( Functions.Max( GILISTSTARTPOS - GIPAGINGVALUE, 0 ) ) ; 
             __context__.SourceCodeLine = 2153;
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( I__DATAINDEX < 1 ))  ) ) 
                 {

@@ -53,6 +53,12 @@ namespace Tests
             Assert.StartsWith( "http://127.0.0.1:", panel.Last( "LISTART$[3]" ) );
             Assert.Contains( "getart?guid=ar1&", panel.Last( "LISTART$[3]" ) );
             Assert.Null( panel.Last( "NEXT_ENABLE" ) );
+            mark = panel.Mark;
+            panel.Receive( "BeginTitles Total=2 Start=1 Alpha=1" );
+            panel.Receive( "  Title t9 \"Back To The Start\" 00:03:00 4 Artist Album 0 \"\" \"\"" );
+            panel.Receive( "  Title t10 Coda 00:03:00 4 Artist Album 0 \"\" \"\"" );
+            panel.Receive( "EndTitles NoMore" );
+            panel.WaitFor( "ALPHA_VAL_INIT", "66", mark );
         }
 
         [Fact]
@@ -112,7 +118,7 @@ namespace Tests
             Assert.Equal( "Say \"hi\" \\ now", panel.Last( "LISTITEM$[1]" ) );
             Assert.Equal( "A \"B\"  ", panel.Last( "LISTSUBTEXT$[1]" ) );
             Assert.Equal( "Plain", panel.Last( "LISTITEM$[2]" ) );
-            Assert.Equal( "Artist  1:02", panel.Last( "LISTSUBTEXT$[2]" ) );
+            Assert.Equal( "Artist  1:02:03", panel.Last( "LISTSUBTEXT$[2]" ) );
             Assert.Equal( "", panel.Last( "LISTSUBTEXT$[3]" ) );
         }
 

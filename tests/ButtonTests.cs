@@ -24,7 +24,7 @@ namespace Tests
             panel.ExpectSent( panel.Command( "KB Mix" ), "SavePlaylist \"Mix\"" );
             mark = panel.Mark;
             panel.Press( "CONTEXTBUTTON3" );
-            panel.ExpectSent( mark, "ClearNowPLaying" );
+            panel.ExpectSent( mark, "ClearNowPlaying" );
             panel.WaitFor( "CAPTION", "Music", mark );
             panel.WaitFor( "CONTEXT_BUTTON_3$", "Favorites", mark );
             mark = panel.Mark;
@@ -97,6 +97,14 @@ namespace Tests
             panel.Connect();
             panel.Row( "Streetlamp", panel.Open( "BrowseArtists/The Lanterns/Night Lights" ) );
             int mark = panel.Mark;
+            panel.Press( "GO_BACK" );
+            panel.ExpectSent( mark, "SetMusicFilter Clear", "PushMusicFilter Artist=ar1", "BrowseAlbums 1 10" );
+            panel.WaitList( "1-2 of 2", mark );
+            mark = panel.Mark;
+            panel.Press( "HOME" );
+            panel.WaitList( "1-2 of 2", mark );
+            panel.Set( "PAGE_FB", "4" );
+            mark = panel.Mark;
             panel.Press( "GO_BACK" );
             panel.ExpectSent( mark, "SetMusicFilter Clear", "PushMusicFilter Artist=ar1", "BrowseAlbums 1 10" );
             panel.WaitList( "1-2 of 2", mark );

@@ -86,10 +86,14 @@ namespace Tests
         {
             using Panel panel = new Panel();
             panel.Connect();
+            int mark = panel.Touch( "Blue Hour", panel.Command( "BrowseTitles" ), "TITLE_ADDTOPLAYLIST" );
+            panel.WaitFor( "MESSAGECAPTION$", "Queue", mark );
+            panel.Receive( "StateChanged Kitchen UI=StatusMessage \"Saved.\"" );
             panel.Set( "PAGE_FB", "3" );
-            int mark = panel.Mark;
+            mark = panel.Mark;
             panel.Receive( "StateChanged Kitchen UI=MessageBox m1 \"Update\" \"Install now?\" 30 \"Yes\" \"Install m1\" 1 \"No\" \"Later m1\" 0" );
             panel.WaitFor( "DIALOG_BUTTONS", "2", mark );
+            Assert.ThrowsAny<Xunit.Sdk.XunitException>( () => panel.WaitFor( "DIALOG_ENABLED_FB", "0", mark, limit: 6000 ) );
             Assert.Equal( "No", panel.Last( "BUTTONTEXT[2]" ) );
             panel.Press( "DIALOG_BUTTON[2]" );
             panel.ExpectSent( mark, "Later m1" );
