@@ -25,55 +25,55 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         // The inbound work buffer holds up to 16384 characters. IP_RX$ holds only 16000, so a full
         // receive buffer fits here with 384 to spare. If either size changes, keep this one at
         // least as large as the receive buffer.
-        GIBUFFERIN__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 16384, this );
+        GIBUFFERIN__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16384, this );
         // Each context string holds at most 15 characters. Longer text does not fit.
-        GSCONTEXT1__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 15, this );
-        GSCONTEXT2__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 15, this );
-        GSCONTEXT3__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 15, this );
-        GSCONTEXT4__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 15, this );
-        GSLISTTYPE = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 16, this );
-        GSBROWSE = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
+        GSCONTEXT1__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 15, this );
+        GSCONTEXT2__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 15, this );
+        GSCONTEXT3__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 15, this );
+        GSCONTEXT4__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 15, this );
+        GSLISTTYPE = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
+        GSBROWSE = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
         // The filter string allows 1024 characters, while its description below allows only 256.
-        GSFILTERS = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 1024, this );
-        GSFILTERSDESC = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 256, this );
-        GSNOWPLAYINGGUID = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
-        GSCAST = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 128, this );
-        GSPARENTTYPE = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 128, this );
-        GSARTSERVER = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 256, this );
-        GSNOWPLAYINGSOURCE = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
+        GSFILTERS = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 1024, this );
+        GSFILTERSDESC = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 256, this );
+        GSNOWPLAYINGGUID = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
+        GSCAST = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
+        GSPARENTTYPE = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
+        GSARTSERVER = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 256, this );
+        GSNOWPLAYINGSOURCE = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
         // SEEKBUILDER holds at most 20 characters, so any text built in it must stay within that
         // length.
-        SEEKBUILDER = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 20, this );
+        SEEKBUILDER = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
         GSGUID = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
-            GSGUID [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
+            GSGUID [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
         GSITEM = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
-            GSITEM [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 128, this );
+            GSITEM [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
         GSTYPE = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
-            GSTYPE [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
+            GSTYPE [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
         GSINSTANCE = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
-            GSINSTANCE [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
+            GSINSTANCE [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
         GSACTIONS = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
-            GSACTIONS [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 128, this );
+            GSACTIONS [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
         GSLISTACTIONS = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
-            GSLISTACTIONS [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 64, this );
+            GSLISTACTIONS [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
         // Eight filter contexts, indexes 0 to 7, each at most 10 characters.
         GSFILTERCONTEXT = new Crestron.Logos.SplusObjects.CrestronString[ 8 ];
         for( uint i = 0; i < 8; i++ )
-            GSFILTERCONTEXT [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 10, this );
+            GSFILTERCONTEXT [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 10, this );
         GSSERVER = new Crestron.Logos.SplusObjects.CrestronString[ 26 ];
         for( uint i = 0; i < 26; i++ )
-            GSSERVER [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 128, this );
+            GSSERVER [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
         // Four message action strings of up to 256 characters each, one more than the three dialog
         // buttons.
         GSMSGACTIONS = new Crestron.Logos.SplusObjects.CrestronString[ 4 ];
         for( uint i = 0; i < 4; i++ )
-            GSMSGACTIONS [i] = new Crestron.Logos.SplusObjects.CrestronString( (Crestron.Logos.SplusObjects.CrestronStringEncoding)( 1 ), 256, this );
+            GSMSGACTIONS [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 256, this );
         // History holds six entries, so valid indexes are 0 to 5. Each entry fills its attribute
         // list with false, while the module NVRAM later uses true.
         HISTORY = new STRUCT_HISTORY[ 6 ];
@@ -87,86 +87,86 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         
         // Single digital inputs take joins 0 to 23 in order. The key passed to
         // m_DigitalInputList.Add must equal the join given to the constructor.
-        PREVPAGE = new Crestron.Logos.SplusObjects.DigitalInput( 0, this );
-        m_DigitalInputList.Add( 0, PREVPAGE );
+        PREVPAGE = new Crestron.Logos.SplusObjects.DigitalInput( PREVPAGE__DigitalInput__, this );
+        m_DigitalInputList.Add( PREVPAGE__DigitalInput__, PREVPAGE );
         
-        NEXTPAGE = new Crestron.Logos.SplusObjects.DigitalInput( 1, this );
-        m_DigitalInputList.Add( 1, NEXTPAGE );
+        NEXTPAGE = new Crestron.Logos.SplusObjects.DigitalInput( NEXTPAGE__DigitalInput__, this );
+        m_DigitalInputList.Add( NEXTPAGE__DigitalInput__, NEXTPAGE );
         
-        HOME = new Crestron.Logos.SplusObjects.DigitalInput( 2, this );
-        m_DigitalInputList.Add( 2, HOME );
+        HOME = new Crestron.Logos.SplusObjects.DigitalInput( HOME__DigitalInput__, this );
+        m_DigitalInputList.Add( HOME__DigitalInput__, HOME );
         
-        END = new Crestron.Logos.SplusObjects.DigitalInput( 3, this );
-        m_DigitalInputList.Add( 3, END );
+        END = new Crestron.Logos.SplusObjects.DigitalInput( END__DigitalInput__, this );
+        m_DigitalInputList.Add( END__DigitalInput__, END );
         
-        CONNECT = new Crestron.Logos.SplusObjects.DigitalInput( 4, this );
-        m_DigitalInputList.Add( 4, CONNECT );
+        CONNECT = new Crestron.Logos.SplusObjects.DigitalInput( CONNECT__DigitalInput__, this );
+        m_DigitalInputList.Add( CONNECT__DigitalInput__, CONNECT );
         
-        EVENTS_ENABLED = new Crestron.Logos.SplusObjects.DigitalInput( 5, this );
-        m_DigitalInputList.Add( 5, EVENTS_ENABLED );
+        EVENTS_ENABLED = new Crestron.Logos.SplusObjects.DigitalInput( EVENTS_ENABLED__DigitalInput__, this );
+        m_DigitalInputList.Add( EVENTS_ENABLED__DigitalInput__, EVENTS_ENABLED );
         
-        GO_BACK = new Crestron.Logos.SplusObjects.DigitalInput( 6, this );
-        m_DigitalInputList.Add( 6, GO_BACK );
+        GO_BACK = new Crestron.Logos.SplusObjects.DigitalInput( GO_BACK__DigitalInput__, this );
+        m_DigitalInputList.Add( GO_BACK__DigitalInput__, GO_BACK );
         
-        LIST_ADDTOQUEUE = new Crestron.Logos.SplusObjects.DigitalInput( 7, this );
-        m_DigitalInputList.Add( 7, LIST_ADDTOQUEUE );
+        LIST_ADDTOQUEUE = new Crestron.Logos.SplusObjects.DigitalInput( LIST_ADDTOQUEUE__DigitalInput__, this );
+        m_DigitalInputList.Add( LIST_ADDTOQUEUE__DigitalInput__, LIST_ADDTOQUEUE );
         
-        LIST_PLAYNOW = new Crestron.Logos.SplusObjects.DigitalInput( 8, this );
-        m_DigitalInputList.Add( 8, LIST_PLAYNOW );
+        LIST_PLAYNOW = new Crestron.Logos.SplusObjects.DigitalInput( LIST_PLAYNOW__DigitalInput__, this );
+        m_DigitalInputList.Add( LIST_PLAYNOW__DigitalInput__, LIST_PLAYNOW );
         
-        THUMBSUP = new Crestron.Logos.SplusObjects.DigitalInput( 9, this );
-        m_DigitalInputList.Add( 9, THUMBSUP );
+        THUMBSUP = new Crestron.Logos.SplusObjects.DigitalInput( THUMBSUP__DigitalInput__, this );
+        m_DigitalInputList.Add( THUMBSUP__DigitalInput__, THUMBSUP );
         
-        THUMBSDOWN = new Crestron.Logos.SplusObjects.DigitalInput( 10, this );
-        m_DigitalInputList.Add( 10, THUMBSDOWN );
+        THUMBSDOWN = new Crestron.Logos.SplusObjects.DigitalInput( THUMBSDOWN__DigitalInput__, this );
+        m_DigitalInputList.Add( THUMBSDOWN__DigitalInput__, THUMBSDOWN );
         
-        DEBUG = new Crestron.Logos.SplusObjects.DigitalInput( 11, this );
-        m_DigitalInputList.Add( 11, DEBUG );
+        DEBUG = new Crestron.Logos.SplusObjects.DigitalInput( DEBUG__DigitalInput__, this );
+        m_DigitalInputList.Add( DEBUG__DigitalInput__, DEBUG );
         
-        SETOSD = new Crestron.Logos.SplusObjects.DigitalInput( 12, this );
-        m_DigitalInputList.Add( 12, SETOSD );
+        SETOSD = new Crestron.Logos.SplusObjects.DigitalInput( SETOSD__DigitalInput__, this );
+        m_DigitalInputList.Add( SETOSD__DigitalInput__, SETOSD );
         
-        CONTEXTBUTTON1 = new Crestron.Logos.SplusObjects.DigitalInput( 13, this );
-        m_DigitalInputList.Add( 13, CONTEXTBUTTON1 );
+        CONTEXTBUTTON1 = new Crestron.Logos.SplusObjects.DigitalInput( CONTEXTBUTTON1__DigitalInput__, this );
+        m_DigitalInputList.Add( CONTEXTBUTTON1__DigitalInput__, CONTEXTBUTTON1 );
         
-        CONTEXTBUTTON2 = new Crestron.Logos.SplusObjects.DigitalInput( 14, this );
-        m_DigitalInputList.Add( 14, CONTEXTBUTTON2 );
+        CONTEXTBUTTON2 = new Crestron.Logos.SplusObjects.DigitalInput( CONTEXTBUTTON2__DigitalInput__, this );
+        m_DigitalInputList.Add( CONTEXTBUTTON2__DigitalInput__, CONTEXTBUTTON2 );
         
-        CONTEXTBUTTON3 = new Crestron.Logos.SplusObjects.DigitalInput( 15, this );
-        m_DigitalInputList.Add( 15, CONTEXTBUTTON3 );
+        CONTEXTBUTTON3 = new Crestron.Logos.SplusObjects.DigitalInput( CONTEXTBUTTON3__DigitalInput__, this );
+        m_DigitalInputList.Add( CONTEXTBUTTON3__DigitalInput__, CONTEXTBUTTON3 );
         
-        CONTEXTBUTTON4 = new Crestron.Logos.SplusObjects.DigitalInput( 16, this );
-        m_DigitalInputList.Add( 16, CONTEXTBUTTON4 );
+        CONTEXTBUTTON4 = new Crestron.Logos.SplusObjects.DigitalInput( CONTEXTBUTTON4__DigitalInput__, this );
+        m_DigitalInputList.Add( CONTEXTBUTTON4__DigitalInput__, CONTEXTBUTTON4 );
         
-        ACTIONS = new Crestron.Logos.SplusObjects.DigitalInput( 17, this );
-        m_DigitalInputList.Add( 17, ACTIONS );
+        ACTIONS = new Crestron.Logos.SplusObjects.DigitalInput( ACTIONS__DigitalInput__, this );
+        m_DigitalInputList.Add( ACTIONS__DigitalInput__, ACTIONS );
         
-        SAVEPLAYLIST = new Crestron.Logos.SplusObjects.DigitalInput( 18, this );
-        m_DigitalInputList.Add( 18, SAVEPLAYLIST );
+        SAVEPLAYLIST = new Crestron.Logos.SplusObjects.DigitalInput( SAVEPLAYLIST__DigitalInput__, this );
+        m_DigitalInputList.Add( SAVEPLAYLIST__DigitalInput__, SAVEPLAYLIST );
         
-        SEARCH = new Crestron.Logos.SplusObjects.DigitalInput( 19, this );
-        m_DigitalInputList.Add( 19, SEARCH );
+        SEARCH = new Crestron.Logos.SplusObjects.DigitalInput( SEARCH__DigitalInput__, this );
+        m_DigitalInputList.Add( SEARCH__DigitalInput__, SEARCH );
         
-        CLEARQUEUE = new Crestron.Logos.SplusObjects.DigitalInput( 20, this );
-        m_DigitalInputList.Add( 20, CLEARQUEUE );
+        CLEARQUEUE = new Crestron.Logos.SplusObjects.DigitalInput( CLEARQUEUE__DigitalInput__, this );
+        m_DigitalInputList.Add( CLEARQUEUE__DigitalInput__, CLEARQUEUE );
         
-        ZONES = new Crestron.Logos.SplusObjects.DigitalInput( 21, this );
-        m_DigitalInputList.Add( 21, ZONES );
+        ZONES = new Crestron.Logos.SplusObjects.DigitalInput( ZONES__DigitalInput__, this );
+        m_DigitalInputList.Add( ZONES__DigitalInput__, ZONES );
         
-        SEEK_BACK = new Crestron.Logos.SplusObjects.DigitalInput( 22, this );
-        m_DigitalInputList.Add( 22, SEEK_BACK );
+        SEEK_BACK = new Crestron.Logos.SplusObjects.DigitalInput( SEEK_BACK__DigitalInput__, this );
+        m_DigitalInputList.Add( SEEK_BACK__DigitalInput__, SEEK_BACK );
         
-        SEEK_FORWARD = new Crestron.Logos.SplusObjects.DigitalInput( 23, this );
-        m_DigitalInputList.Add( 23, SEEK_FORWARD );
+        SEEK_FORWARD = new Crestron.Logos.SplusObjects.DigitalInput( SEEK_FORWARD__DigitalInput__, this );
+        m_DigitalInputList.Add( SEEK_FORWARD__DigitalInput__, SEEK_FORWARD );
         
         DIALOG_BUTTON = new InOutArray<DigitalInput>( 3, this );
         for( uint i = 0; i < 3; i++ )
         {
-            // The dialog buttons continue directly after the single inputs: 24 + i gives joins 24
-            // to 26, and the second argument 24 is the first join of the group. Entries are stored
+            // The dialog buttons continue directly after the single inputs: base + i gives joins 24
+            // to 26, and the second argument is the first join of the group. Entries are stored
             // at i+1, so this array is addressed 1 to 3, never 0.
-            DIALOG_BUTTON[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 24 + i, 24, this );
-            m_DigitalInputList.Add( 24 + i, DIALOG_BUTTON[i+1] );
+            DIALOG_BUTTON[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( DIALOG_BUTTON__DigitalInput__ + i, DIALOG_BUTTON__DigitalInput__, this );
+            m_DigitalInputList.Add( DIALOG_BUTTON__DigitalInput__ + i, DIALOG_BUTTON[i+1] );
         }
         
         TITLE_SELECT = new InOutArray<DigitalInput>( 10, this );
@@ -174,181 +174,181 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         {
             // TITLE_SELECT takes joins 27 to 36, right after the dialog buttons. Adding an input
             // anywhere before this point shifts every group that follows.
-            TITLE_SELECT[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 27 + i, 27, this );
-            m_DigitalInputList.Add( 27 + i, TITLE_SELECT[i+1] );
+            TITLE_SELECT[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( TITLE_SELECT__DigitalInput__ + i, TITLE_SELECT__DigitalInput__, this );
+            m_DigitalInputList.Add( TITLE_SELECT__DigitalInput__ + i, TITLE_SELECT[i+1] );
         }
         
         TITLE_ADDTOPLAYLIST = new InOutArray<DigitalInput>( 10, this );
         for( uint i = 0; i < 10; i++ )
         {
             // TITLE_ADDTOPLAYLIST takes joins 37 to 46, addressed 1 to 10.
-            TITLE_ADDTOPLAYLIST[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 37 + i, 37, this );
-            m_DigitalInputList.Add( 37 + i, TITLE_ADDTOPLAYLIST[i+1] );
+            TITLE_ADDTOPLAYLIST[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( TITLE_ADDTOPLAYLIST__DigitalInput__ + i, TITLE_ADDTOPLAYLIST__DigitalInput__, this );
+            m_DigitalInputList.Add( TITLE_ADDTOPLAYLIST__DigitalInput__ + i, TITLE_ADDTOPLAYLIST[i+1] );
         }
         
         TITLE_PLAYNOW = new InOutArray<DigitalInput>( 10, this );
         for( uint i = 0; i < 10; i++ )
         {
             // TITLE_PLAYNOW takes joins 47 to 56, addressed 1 to 10.
-            TITLE_PLAYNOW[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( 47 + i, 47, this );
-            m_DigitalInputList.Add( 47 + i, TITLE_PLAYNOW[i+1] );
+            TITLE_PLAYNOW[i+1] = new Crestron.Logos.SplusObjects.DigitalInput( TITLE_PLAYNOW__DigitalInput__ + i, TITLE_PLAYNOW__DigitalInput__, this );
+            m_DigitalInputList.Add( TITLE_PLAYNOW__DigitalInput__ + i, TITLE_PLAYNOW[i+1] );
         }
         
         // Digital outputs 0 to 14 are numbered in their own list, so join 0 here does not clash
         // with PREVPAGE.
-        TO_IP_CONNECT = new Crestron.Logos.SplusObjects.DigitalOutput( 0, this );
-        m_DigitalOutputList.Add( 0, TO_IP_CONNECT );
+        TO_IP_CONNECT = new Crestron.Logos.SplusObjects.DigitalOutput( TO_IP_CONNECT__DigitalOutput__, this );
+        m_DigitalOutputList.Add( TO_IP_CONNECT__DigitalOutput__, TO_IP_CONNECT );
         
-        PAGE_HOME_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 1, this );
-        m_DigitalOutputList.Add( 1, PAGE_HOME_FB );
+        PAGE_HOME_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_HOME_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_HOME_FB__DigitalOutput__, PAGE_HOME_FB );
         
-        PAGE_DETAILS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 2, this );
-        m_DigitalOutputList.Add( 2, PAGE_DETAILS_FB );
+        PAGE_DETAILS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_DETAILS_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_DETAILS_FB__DigitalOutput__, PAGE_DETAILS_FB );
         
-        PAGE_NOWPLAYING_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 3, this );
-        m_DigitalOutputList.Add( 3, PAGE_NOWPLAYING_FB );
+        PAGE_NOWPLAYING_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_NOWPLAYING_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_NOWPLAYING_FB__DigitalOutput__, PAGE_NOWPLAYING_FB );
         
-        PAGE_THUMBNAILS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 4, this );
-        m_DigitalOutputList.Add( 4, PAGE_THUMBNAILS_FB );
+        PAGE_THUMBNAILS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_THUMBNAILS_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_THUMBNAILS_FB__DigitalOutput__, PAGE_THUMBNAILS_FB );
         
-        PAGE_LIST_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 5, this );
-        m_DigitalOutputList.Add( 5, PAGE_LIST_FB );
+        PAGE_LIST_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_LIST_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_LIST_FB__DigitalOutput__, PAGE_LIST_FB );
         
-        PAGE_MOVIE_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 6, this );
-        m_DigitalOutputList.Add( 6, PAGE_MOVIE_FB );
+        PAGE_MOVIE_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_MOVIE_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_MOVIE_FB__DigitalOutput__, PAGE_MOVIE_FB );
         
-        PAGE_MESSAGE_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 7, this );
-        m_DigitalOutputList.Add( 7, PAGE_MESSAGE_FB );
+        PAGE_MESSAGE_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_MESSAGE_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_MESSAGE_FB__DigitalOutput__, PAGE_MESSAGE_FB );
         
-        PAGE_SYNOPSIS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 8, this );
-        m_DigitalOutputList.Add( 8, PAGE_SYNOPSIS_FB );
+        PAGE_SYNOPSIS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_SYNOPSIS_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_SYNOPSIS_FB__DigitalOutput__, PAGE_SYNOPSIS_FB );
         
-        PAGE_CHAPTERS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 9, this );
-        m_DigitalOutputList.Add( 9, PAGE_CHAPTERS_FB );
+        PAGE_CHAPTERS_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_CHAPTERS_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_CHAPTERS_FB__DigitalOutput__, PAGE_CHAPTERS_FB );
         
-        PAGE_KB_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 10, this );
-        m_DigitalOutputList.Add( 10, PAGE_KB_FB );
+        PAGE_KB_FB = new Crestron.Logos.SplusObjects.DigitalOutput( PAGE_KB_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( PAGE_KB_FB__DigitalOutput__, PAGE_KB_FB );
         
-        REFRESH = new Crestron.Logos.SplusObjects.DigitalOutput( 11, this );
-        m_DigitalOutputList.Add( 11, REFRESH );
+        REFRESH = new Crestron.Logos.SplusObjects.DigitalOutput( REFRESH__DigitalOutput__, this );
+        m_DigitalOutputList.Add( REFRESH__DigitalOutput__, REFRESH );
         
-        SEARCH_ENABLED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 12, this );
-        m_DigitalOutputList.Add( 12, SEARCH_ENABLED_FB );
+        SEARCH_ENABLED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( SEARCH_ENABLED_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( SEARCH_ENABLED_FB__DigitalOutput__, SEARCH_ENABLED_FB );
         
-        DIALOG_ENABLED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 13, this );
-        m_DigitalOutputList.Add( 13, DIALOG_ENABLED_FB );
+        DIALOG_ENABLED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( DIALOG_ENABLED_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( DIALOG_ENABLED_FB__DigitalOutput__, DIALOG_ENABLED_FB );
         
-        ALPHA_ENABLED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( 14, this );
-        m_DigitalOutputList.Add( 14, ALPHA_ENABLED_FB );
+        ALPHA_ENABLED_FB = new Crestron.Logos.SplusObjects.DigitalOutput( ALPHA_ENABLED_FB__DigitalOutput__, this );
+        m_DigitalOutputList.Add( ALPHA_ENABLED_FB__DigitalOutput__, ALPHA_ENABLED_FB );
         
         // Analog inputs use joins 0 to 7. ART_ERROR starts at 13.
-        LISTITEMSCOUNT = new Crestron.Logos.SplusObjects.AnalogInput( 0, this );
-        m_AnalogInputList.Add( 0, LISTITEMSCOUNT );
+        LISTITEMSCOUNT = new Crestron.Logos.SplusObjects.AnalogInput( LISTITEMSCOUNT__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( LISTITEMSCOUNT__AnalogSerialInput__, LISTITEMSCOUNT );
         
-        THUMBNAILSCOUNT = new Crestron.Logos.SplusObjects.AnalogInput( 1, this );
-        m_AnalogInputList.Add( 1, THUMBNAILSCOUNT );
+        THUMBNAILSCOUNT = new Crestron.Logos.SplusObjects.AnalogInput( THUMBNAILSCOUNT__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( THUMBNAILSCOUNT__AnalogSerialInput__, THUMBNAILSCOUNT );
         
-        FROM_IP_CLIENT_STATUS = new Crestron.Logos.SplusObjects.AnalogInput( 2, this );
-        m_AnalogInputList.Add( 2, FROM_IP_CLIENT_STATUS );
+        FROM_IP_CLIENT_STATUS = new Crestron.Logos.SplusObjects.AnalogInput( FROM_IP_CLIENT_STATUS__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( FROM_IP_CLIENT_STATUS__AnalogSerialInput__, FROM_IP_CLIENT_STATUS );
         
-        SCROLLBAR_POSITION = new Crestron.Logos.SplusObjects.AnalogInput( 3, this );
-        m_AnalogInputList.Add( 3, SCROLLBAR_POSITION );
+        SCROLLBAR_POSITION = new Crestron.Logos.SplusObjects.AnalogInput( SCROLLBAR_POSITION__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( SCROLLBAR_POSITION__AnalogSerialInput__, SCROLLBAR_POSITION );
         
-        PAGE_FB = new Crestron.Logos.SplusObjects.AnalogInput( 4, this );
-        m_AnalogInputList.Add( 4, PAGE_FB );
+        PAGE_FB = new Crestron.Logos.SplusObjects.AnalogInput( PAGE_FB__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( PAGE_FB__AnalogSerialInput__, PAGE_FB );
         
-        DIRECT_VOLUME = new Crestron.Logos.SplusObjects.AnalogInput( 5, this );
-        m_AnalogInputList.Add( 5, DIRECT_VOLUME );
+        DIRECT_VOLUME = new Crestron.Logos.SplusObjects.AnalogInput( DIRECT_VOLUME__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( DIRECT_VOLUME__AnalogSerialInput__, DIRECT_VOLUME );
         
-        NOWPLAYING_ART_HEIGHT = new Crestron.Logos.SplusObjects.AnalogInput( 6, this );
-        m_AnalogInputList.Add( 6, NOWPLAYING_ART_HEIGHT );
+        NOWPLAYING_ART_HEIGHT = new Crestron.Logos.SplusObjects.AnalogInput( NOWPLAYING_ART_HEIGHT__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( NOWPLAYING_ART_HEIGHT__AnalogSerialInput__, NOWPLAYING_ART_HEIGHT );
         
-        NOWPLAYING_ART_WIDTH = new Crestron.Logos.SplusObjects.AnalogInput( 7, this );
-        m_AnalogInputList.Add( 7, NOWPLAYING_ART_WIDTH );
+        NOWPLAYING_ART_WIDTH = new Crestron.Logos.SplusObjects.AnalogInput( NOWPLAYING_ART_WIDTH__AnalogSerialInput__, this );
+        m_AnalogInputList.Add( NOWPLAYING_ART_WIDTH__AnalogSerialInput__, NOWPLAYING_ART_WIDTH );
         
         ART_ERROR = new InOutArray<AnalogInput>( 10, this );
         for( uint i = 0; i < 10; i++ )
         {
             // ART_ERROR takes joins 13 to 22, addressed 1 to 10 via i+1.
-            ART_ERROR[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( 13 + i, 13, this );
-            m_AnalogInputList.Add( 13 + i, ART_ERROR[i+1] );
+            ART_ERROR[i+1] = new Crestron.Logos.SplusObjects.AnalogInput( ART_ERROR__AnalogSerialInput__ + i, ART_ERROR__AnalogSerialInput__, this );
+            m_AnalogInputList.Add( ART_ERROR__AnalogSerialInput__ + i, ART_ERROR[i+1] );
         }
         
-        // Analog outputs 0 to 24 are fixed numbers. TITLE_ENABLED follows at its named base.
-        ACTIONS_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 0, this );
-        m_AnalogOutputList.Add( 0, ACTIONS_ENABLED_FB );
+        // Analog outputs take joins 0 to 24. TITLE_ENABLED follows at its named base.
+        ACTIONS_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( ACTIONS_ENABLED_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( ACTIONS_ENABLED_FB__AnalogSerialOutput__, ACTIONS_ENABLED_FB );
         
-        THUMBSUP_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 1, this );
-        m_AnalogOutputList.Add( 1, THUMBSUP_ENABLED_FB );
+        THUMBSUP_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( THUMBSUP_ENABLED_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( THUMBSUP_ENABLED_FB__AnalogSerialOutput__, THUMBSUP_ENABLED_FB );
         
-        THUMBSDOWN_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 2, this );
-        m_AnalogOutputList.Add( 2, THUMBSDOWN_ENABLED_FB );
+        THUMBSDOWN_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( THUMBSDOWN_ENABLED_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( THUMBSDOWN_ENABLED_FB__AnalogSerialOutput__, THUMBSDOWN_ENABLED_FB );
         
-        CHAPTERS_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 3, this );
-        m_AnalogOutputList.Add( 3, CHAPTERS_ENABLED_FB );
+        CHAPTERS_ENABLED_FB = new Crestron.Logos.SplusObjects.AnalogOutput( CHAPTERS_ENABLED_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( CHAPTERS_ENABLED_FB__AnalogSerialOutput__, CHAPTERS_ENABLED_FB );
         
-        DIALOG_BUTTONS = new Crestron.Logos.SplusObjects.AnalogOutput( 4, this );
-        m_AnalogOutputList.Add( 4, DIALOG_BUTTONS );
+        DIALOG_BUTTONS = new Crestron.Logos.SplusObjects.AnalogOutput( DIALOG_BUTTONS__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( DIALOG_BUTTONS__AnalogSerialOutput__, DIALOG_BUTTONS );
         
-        SHUFFLE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 5, this );
-        m_AnalogOutputList.Add( 5, SHUFFLE_FB );
+        SHUFFLE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SHUFFLE_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( SHUFFLE_FB__AnalogSerialOutput__, SHUFFLE_FB );
         
-        REPEAT_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 6, this );
-        m_AnalogOutputList.Add( 6, REPEAT_FB );
+        REPEAT_FB = new Crestron.Logos.SplusObjects.AnalogOutput( REPEAT_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( REPEAT_FB__AnalogSerialOutput__, REPEAT_FB );
         
-        SCROLLBAR_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 7, this );
-        m_AnalogOutputList.Add( 7, SCROLLBAR_FB );
+        SCROLLBAR_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SCROLLBAR_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( SCROLLBAR_FB__AnalogSerialOutput__, SCROLLBAR_FB );
         
-        RECORD_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 8, this );
-        m_AnalogOutputList.Add( 8, RECORD_FB );
+        RECORD_FB = new Crestron.Logos.SplusObjects.AnalogOutput( RECORD_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( RECORD_FB__AnalogSerialOutput__, RECORD_FB );
         
-        BACK_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( 9, this );
-        m_AnalogOutputList.Add( 9, BACK_ENABLE );
+        BACK_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( BACK_ENABLE__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( BACK_ENABLE__AnalogSerialOutput__, BACK_ENABLE );
         
-        PREV_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( 10, this );
-        m_AnalogOutputList.Add( 10, PREV_ENABLE );
+        PREV_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( PREV_ENABLE__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( PREV_ENABLE__AnalogSerialOutput__, PREV_ENABLE );
         
-        NEXT_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( 11, this );
-        m_AnalogOutputList.Add( 11, NEXT_ENABLE );
+        NEXT_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( NEXT_ENABLE__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( NEXT_ENABLE__AnalogSerialOutput__, NEXT_ENABLE );
         
-        SCROLL_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( 12, this );
-        m_AnalogOutputList.Add( 12, SCROLL_ENABLE );
+        SCROLL_ENABLE = new Crestron.Logos.SplusObjects.AnalogOutput( SCROLL_ENABLE__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( SCROLL_ENABLE__AnalogSerialOutput__, SCROLL_ENABLE );
         
-        CURRENT_MEDIA_TYPE = new Crestron.Logos.SplusObjects.AnalogOutput( 13, this );
-        m_AnalogOutputList.Add( 13, CURRENT_MEDIA_TYPE );
+        CURRENT_MEDIA_TYPE = new Crestron.Logos.SplusObjects.AnalogOutput( CURRENT_MEDIA_TYPE__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( CURRENT_MEDIA_TYPE__AnalogSerialOutput__, CURRENT_MEDIA_TYPE );
         
-        CURRENT_TRACK_PROGRESS = new Crestron.Logos.SplusObjects.AnalogOutput( 14, this );
-        m_AnalogOutputList.Add( 14, CURRENT_TRACK_PROGRESS );
+        CURRENT_TRACK_PROGRESS = new Crestron.Logos.SplusObjects.AnalogOutput( CURRENT_TRACK_PROGRESS__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( CURRENT_TRACK_PROGRESS__AnalogSerialOutput__, CURRENT_TRACK_PROGRESS );
         
-        CURRENT_PLAY_STATE = new Crestron.Logos.SplusObjects.AnalogOutput( 15, this );
-        m_AnalogOutputList.Add( 15, CURRENT_PLAY_STATE );
+        CURRENT_PLAY_STATE = new Crestron.Logos.SplusObjects.AnalogOutput( CURRENT_PLAY_STATE__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( CURRENT_PLAY_STATE__AnalogSerialOutput__, CURRENT_PLAY_STATE );
         
-        VOLUME_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 16, this );
-        m_AnalogOutputList.Add( 16, VOLUME_FB );
+        VOLUME_FB = new Crestron.Logos.SplusObjects.AnalogOutput( VOLUME_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( VOLUME_FB__AnalogSerialOutput__, VOLUME_FB );
         
-        MUTE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 17, this );
-        m_AnalogOutputList.Add( 17, MUTE_FB );
+        MUTE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( MUTE_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( MUTE_FB__AnalogSerialOutput__, MUTE_FB );
         
-        BROWSE_ART_FORMAT = new Crestron.Logos.SplusObjects.AnalogOutput( 18, this );
-        m_AnalogOutputList.Add( 18, BROWSE_ART_FORMAT );
+        BROWSE_ART_FORMAT = new Crestron.Logos.SplusObjects.AnalogOutput( BROWSE_ART_FORMAT__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( BROWSE_ART_FORMAT__AnalogSerialOutput__, BROWSE_ART_FORMAT );
         
-        CONFIGURAITON_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 19, this );
-        m_AnalogOutputList.Add( 19, CONFIGURAITON_FB );
+        CONFIGURAITON_FB = new Crestron.Logos.SplusObjects.AnalogOutput( CONFIGURAITON_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( CONFIGURAITON_FB__AnalogSerialOutput__, CONFIGURAITON_FB );
         
-        BUTTON_STATE = new Crestron.Logos.SplusObjects.AnalogOutput( 20, this );
-        m_AnalogOutputList.Add( 20, BUTTON_STATE );
+        BUTTON_STATE = new Crestron.Logos.SplusObjects.AnalogOutput( BUTTON_STATE__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( BUTTON_STATE__AnalogSerialOutput__, BUTTON_STATE );
         
-        ALPHA_VAL_INIT = new Crestron.Logos.SplusObjects.AnalogOutput( 21, this );
-        m_AnalogOutputList.Add( 21, ALPHA_VAL_INIT );
+        ALPHA_VAL_INIT = new Crestron.Logos.SplusObjects.AnalogOutput( ALPHA_VAL_INIT__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( ALPHA_VAL_INIT__AnalogSerialOutput__, ALPHA_VAL_INIT );
         
-        SERVICE_LOGO_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 22, this );
-        m_AnalogOutputList.Add( 22, SERVICE_LOGO_FB );
+        SERVICE_LOGO_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SERVICE_LOGO_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( SERVICE_LOGO_FB__AnalogSerialOutput__, SERVICE_LOGO_FB );
         
-        STARS_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 23, this );
-        m_AnalogOutputList.Add( 23, STARS_FB );
+        STARS_FB = new Crestron.Logos.SplusObjects.AnalogOutput( STARS_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( STARS_FB__AnalogSerialOutput__, STARS_FB );
         
-        SCROBBLE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( 24, this );
-        m_AnalogOutputList.Add( 24, SCROBBLE_FB );
+        SCROBBLE_FB = new Crestron.Logos.SplusObjects.AnalogOutput( SCROBBLE_FB__AnalogSerialOutput__, this );
+        m_AnalogOutputList.Add( SCROBBLE_FB__AnalogSerialOutput__, SCROBBLE_FB );
         
         TITLE_ENABLED = new InOutArray<AnalogOutput>( 10, this );
         for( uint i = 0; i < 10; i++ )
@@ -362,18 +362,18 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         
         // String inputs use joins 8, 9, 10 and 12. Each allows at most the length given, for
         // example 256 characters for COMMAND$.
-        COMMAND__DOLLAR__ = new Crestron.Logos.SplusObjects.StringInput( 8, 256, this );
-        m_StringInputList.Add( 8, COMMAND__DOLLAR__ );
+        COMMAND__DOLLAR__ = new Crestron.Logos.SplusObjects.StringInput( COMMAND__DOLLAR____AnalogSerialInput__, 256, this );
+        m_StringInputList.Add( COMMAND__DOLLAR____AnalogSerialInput__, COMMAND__DOLLAR__ );
         
-        INSTANCE__DOLLAR__ = new Crestron.Logos.SplusObjects.StringInput( 9, 64, this );
-        m_StringInputList.Add( 9, INSTANCE__DOLLAR__ );
+        INSTANCE__DOLLAR__ = new Crestron.Logos.SplusObjects.StringInput( INSTANCE__DOLLAR____AnalogSerialInput__, 64, this );
+        m_StringInputList.Add( INSTANCE__DOLLAR____AnalogSerialInput__, INSTANCE__DOLLAR__ );
         
-        SERVICE = new Crestron.Logos.SplusObjects.StringInput( 10, 64, this );
-        m_StringInputList.Add( 10, SERVICE );
+        SERVICE = new Crestron.Logos.SplusObjects.StringInput( SERVICE__AnalogSerialInput__, 64, this );
+        m_StringInputList.Add( SERVICE__AnalogSerialInput__, SERVICE );
         
         // TIMESTAMP$ accepts at most 18 characters.
-        TIMESTAMP__DOLLAR__ = new Crestron.Logos.SplusObjects.StringInput( 12, 18, this );
-        m_StringInputList.Add( 12, TIMESTAMP__DOLLAR__ );
+        TIMESTAMP__DOLLAR__ = new Crestron.Logos.SplusObjects.StringInput( TIMESTAMP__DOLLAR____AnalogSerialInput__, 18, this );
+        m_StringInputList.Add( TIMESTAMP__DOLLAR____AnalogSerialInput__, TIMESTAMP__DOLLAR__ );
         
         IP_TX__DOLLAR__ = new Crestron.Logos.SplusObjects.StringOutput( IP_TX__DOLLAR____AnalogSerialOutput__, this );
         m_StringOutputList.Add( IP_TX__DOLLAR____AnalogSerialOutput__, IP_TX__DOLLAR__ );
@@ -381,11 +381,8 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         CAPTION = new Crestron.Logos.SplusObjects.StringOutput( CAPTION__AnalogSerialOutput__, this );
         m_StringOutputList.Add( CAPTION__AnalogSerialOutput__, CAPTION );
         
-        // IP_STATUS uses a fixed join of 27, TRACKLEN_FB uses 37 and MEDIAINFO2$ uses 47, while
-        // their neighbours take named bases. Those bases must never resolve to 27, 37 or 47 within
-        // m_StringOutputList.
-        IP_STATUS = new Crestron.Logos.SplusObjects.StringOutput( 27, this );
-        m_StringOutputList.Add( 27, IP_STATUS );
+        IP_STATUS = new Crestron.Logos.SplusObjects.StringOutput( IP_STATUS__AnalogSerialOutput__, this );
+        m_StringOutputList.Add( IP_STATUS__AnalogSerialOutput__, IP_STATUS );
         
         LIST_POSITION = new Crestron.Logos.SplusObjects.StringOutput( LIST_POSITION__AnalogSerialOutput__, this );
         m_StringOutputList.Add( LIST_POSITION__AnalogSerialOutput__, LIST_POSITION );
@@ -414,8 +411,8 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         METALABEL4__DOLLAR__ = new Crestron.Logos.SplusObjects.StringOutput( METALABEL4__DOLLAR____AnalogSerialOutput__, this );
         m_StringOutputList.Add( METALABEL4__DOLLAR____AnalogSerialOutput__, METALABEL4__DOLLAR__ );
         
-        TRACKLEN_FB = new Crestron.Logos.SplusObjects.StringOutput( 37, this );
-        m_StringOutputList.Add( 37, TRACKLEN_FB );
+        TRACKLEN_FB = new Crestron.Logos.SplusObjects.StringOutput( TRACKLEN_FB__AnalogSerialOutput__, this );
+        m_StringOutputList.Add( TRACKLEN_FB__AnalogSerialOutput__, TRACKLEN_FB );
         
         TRACKTIME_FB = new Crestron.Logos.SplusObjects.StringOutput( TRACKTIME_FB__AnalogSerialOutput__, this );
         m_StringOutputList.Add( TRACKTIME_FB__AnalogSerialOutput__, TRACKTIME_FB );
@@ -444,8 +441,8 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         MEDIAINFO1__DOLLAR__ = new Crestron.Logos.SplusObjects.StringOutput( MEDIAINFO1__DOLLAR____AnalogSerialOutput__, this );
         m_StringOutputList.Add( MEDIAINFO1__DOLLAR____AnalogSerialOutput__, MEDIAINFO1__DOLLAR__ );
         
-        MEDIAINFO2__DOLLAR__ = new Crestron.Logos.SplusObjects.StringOutput( 47, this );
-        m_StringOutputList.Add( 47, MEDIAINFO2__DOLLAR__ );
+        MEDIAINFO2__DOLLAR__ = new Crestron.Logos.SplusObjects.StringOutput( MEDIAINFO2__DOLLAR____AnalogSerialOutput__, this );
+        m_StringOutputList.Add( MEDIAINFO2__DOLLAR____AnalogSerialOutput__, MEDIAINFO2__DOLLAR__ );
         
         MEDIAINFO3__DOLLAR__ = new Crestron.Logos.SplusObjects.StringOutput( MEDIAINFO3__DOLLAR____AnalogSerialOutput__, this );
         m_StringOutputList.Add( MEDIAINFO3__DOLLAR____AnalogSerialOutput__, MEDIAINFO3__DOLLAR__ );
@@ -518,15 +515,15 @@ public partial class UserModuleClass_SELTATIA : SplusObject
         // The receive buffer holds 16000 characters, less than the 16384 of GIBUFFERIN$. It shares
         // m_StringInputList with the string inputs, taking key 11 between INSTANCE$/SERVICE (9,
         // 10) and TIMESTAMP$ (12).
-        IP_RX__DOLLAR__ = new Crestron.Logos.SplusObjects.BufferInput( 11, 16000, this );
-        m_StringInputList.Add( 11, IP_RX__DOLLAR__ );
+        IP_RX__DOLLAR__ = new Crestron.Logos.SplusObjects.BufferInput( IP_RX__DOLLAR____AnalogSerialInput__, 16000, this );
+        m_StringInputList.Add( IP_RX__DOLLAR____AnalogSerialInput__, IP_RX__DOLLAR__ );
         
         // ARTSTYLE and SEEK_DELTA are parameters 10 and 11 in m_ParameterList.
-        ARTSTYLE = new Crestron.Logos.SplusObjects.UShortParameter( 10, this );
-        m_ParameterList.Add( 10, ARTSTYLE );
+        ARTSTYLE = new Crestron.Logos.SplusObjects.UShortParameter( ARTSTYLE__Parameter__, this );
+        m_ParameterList.Add( ARTSTYLE__Parameter__, ARTSTYLE );
         
-        SEEK_DELTA = new Crestron.Logos.SplusObjects.UShortParameter( 11, this );
-        m_ParameterList.Add( 11, SEEK_DELTA );
+        SEEK_DELTA = new Crestron.Logos.SplusObjects.UShortParameter( SEEK_DELTA__Parameter__, this );
+        m_ParameterList.Add( SEEK_DELTA__Parameter__, SEEK_DELTA );
         
         // Both wait delegates are created before any event handler is attached, so they already
         // exist once an input can fire.
