@@ -101,7 +101,7 @@ namespace UserModule_SELTATIA
                     __context__.SourceCodeLine = 2941;
                     CAPTION  .UpdateValue ( "Play Queue Cleared."  ) ; 
                     __context__.SourceCodeLine = 2942;
-                    GITOTALTRACKS = (int) ( 0 ) ; 
+                    GITOTALTRACKS = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 2943;
                     DOCOMMAND (  __context__, CMD) ; 
                     } 
@@ -116,7 +116,7 @@ namespace UserModule_SELTATIA
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GIKBUI == 1 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 2950;
-                        GIKBUI = (int) ( 0 ) ; 
+                        GIKBUI = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 2951;
                         // The text after "KB " is wrapped in double quotes (Chr 34) and sent as
                         // the OK reply to the first dialog action. For example, "KB Jazz" with
@@ -132,7 +132,7 @@ namespace UserModule_SELTATIA
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GISAVEPLAYLIST == 1 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 2958;
-                            GISAVEPLAYLIST = (int) ( 0 ) ; 
+                            GISAVEPLAYLIST = (ushort) ( 0 ) ; 
                             __context__.SourceCodeLine = 2959;
                             PLAYLISTSAVE (  __context__, Functions.Mid( CMD , (int)( 4 ) , (int)( 128 ) )) ; 
                             } 
@@ -169,7 +169,7 @@ namespace UserModule_SELTATIA
                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GISEARCHACTIVE == 1 ))  ) ) 
                                     { 
                                     __context__.SourceCodeLine = 2975;
-                                    GISEARCHACTIVE = (int) ( 0 ) ; 
+                                    GISEARCHACTIVE = (ushort) ( 0 ) ; 
                                     __context__.SourceCodeLine = 2976;
                                     // The text is wrapped in asterisks inside quotes, so it
                                     // matches anywhere in a field. For example, "KB abc" becomes
@@ -197,7 +197,7 @@ namespace UserModule_SELTATIA
                     __context__.SourceCodeLine = 2986;
                     // Cancel clears the keyboard flag first, so the next keyboard entry is not
                     // treated as a dialog answer.
-                    GIKBUI = (int) ( 0 ) ; 
+                    GIKBUI = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 2987;
                     CMD  .UpdateValue ( GSMSGACTIONS [ 1 ]  + " CANCEL"  ) ; 
                     __context__.SourceCodeLine = 2988;
@@ -234,7 +234,7 @@ namespace UserModule_SELTATIA
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt( CONNECT  .Value == 0 ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 3002;
-                GBDEFAULTINSTANCESET = (byte) ( 0 ) ; 
+                GBDEFAULTINSTANCESET = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 3003;
                 Functions.ClearBuffer ( IP_RX__DOLLAR__ ) ; 
                 } 
@@ -339,7 +339,7 @@ private object IP_RX__DOLLAR___OnChange_18(object __EventInfo__)
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GIBUFFERACTIVE == 0 ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 3030;
-                GIBUFFERACTIVE = (int) ( 1 ) ; 
+                GIBUFFERACTIVE = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 3031;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( DEBUG .Value ) && Functions.TestForTrue( SUPERDEBUG ) ))  ) ) 
                     {
@@ -392,7 +392,7 @@ private object IP_RX__DOLLAR___OnChange_18(object __EventInfo__)
                 __context__.SourceCodeLine = 3052;
                 // The guard is released only after draining and the overflow check, so the next
                 // receive event can process again.
-                GIBUFFERACTIVE = (int) ( 0 ) ; 
+                GIBUFFERACTIVE = (ushort) ( 0 ) ; 
                 } 
             
             __context__.SourceCodeLine = 3054;
@@ -429,7 +429,7 @@ private object LISTITEMSCOUNT_OnChange_19(object __EventInfo__)
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt( LISTITEMSCOUNT  .UshortValue > 10 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 3061;
-                GIMAXLISTITEMS = (int) ( 10 ) ; 
+                GIMAXLISTITEMS = (ushort) ( 10 ) ; 
                 }
             
             else 
@@ -482,7 +482,7 @@ private object THUMBNAILSCOUNT_OnChange_21(object __EventInfo__)
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt( THUMBNAILSCOUNT  .UshortValue > 10 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 3074;
-                GIMAXTHUMBNAILS = (int) ( 10 ) ; 
+                GIMAXTHUMBNAILS = (ushort) ( 10 ) ; 
                 }
             
             else 
@@ -560,7 +560,7 @@ private object SCROLLBAR_POSITION_OnChange_23(object __EventInfo__)
                 if ( Functions.TestForTrue  ( ( Functions.Not( GIBUSY ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 3103;
-                    GIBUSY = (int) ( 1 ) ; 
+                    GIBUSY = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 3104;
                     // A paging value of 0 means none has been set yet, so it falls back to the
                     // thumbnail page size.

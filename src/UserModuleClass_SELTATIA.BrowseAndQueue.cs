@@ -21,7 +21,7 @@ namespace UserModule_SELTATIA
         __context__.SourceCodeLine = 1945;
         // This is a switch: 1 is compared with each test, so the first matching media name runs
         // and returns.
-        int __SPLS_TMPVAR__SWTCH_1__ = ((int)1);
+        int __SPLS_TMPVAR__SWTCH_1__ = 1;
         if(__SPLS_TMPVAR__SWTCH_1__ == Functions.BoolToInt (MEDIA__DOLLAR__ == "Music"))
             { 
             __context__.SourceCodeLine = 1948;
@@ -129,7 +129,7 @@ namespace UserModule_SELTATIA
         __context__.SourceCodeLine = 2001;
         I__CURRENTTRACK = (ushort) ( GITOTALTRACKS ) ; 
         __context__.SourceCodeLine = 2004;
-        int __SPLS_TMPVAR__SWTCH_2__ = ((int)1);
+        int __SPLS_TMPVAR__SWTCH_2__ = 1;
         // Picture folders and files are played as a slide show, and video folders and files as
         // "Video". Other types are sent unchanged.
         if(__SPLS_TMPVAR__SWTCH_2__ == Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt( TYPE == "PictureFolder") ) || Functions.TestForTrue ( Functions.BoolToInt( TYPE == "PictureFile") ) ))

@@ -36,13 +36,13 @@ namespace UserModule_SELTATIA
         {
             public __CEvent__() : base() {}
             public void Close() { base.Close(); }
-            public int Reset() { return (int)(base.Reset() ? 1 : 0); }
-            public int Set() { return (int)(base.Set() ? 1 : 0); }
+            public int Reset() { return base.Reset() ? 1 : 0; }
+            public int Set() { return base.Set() ? 1 : 0; }
             /// <summary>
             /// timeOutInMs goes straight to the base Wait; the result is 1 only when that call
             /// returns true.
             /// </summary>
-            public int Wait( int timeOutInMs ) { return (int)(base.Wait( timeOutInMs ) ? 1 : 0); }
+            public int Wait( int timeOutInMs ) { return base.Wait( timeOutInMs ) ? 1 : 0; }
         }
         
             
@@ -51,7 +51,7 @@ namespace UserModule_SELTATIA
             public __CMutex__() : base() {}
             public void Close() { base.Close(); }
             public void ReleaseMutex() { base.ReleaseMutex(); }
-            public int WaitForMutex() { return (int)(base.WaitForMutex() ? 1 : 0); }
+            public int WaitForMutex() { return base.WaitForMutex() ? 1 : 0; }
         }
         
     }

@@ -65,7 +65,7 @@ namespace UserModule_SELTATIA
             } 
         
         __context__.SourceCodeLine = 1682;
-        int __SPLS_TMPVAR__SWTCH_1__ = ((int)1);
+        int __SPLS_TMPVAR__SWTCH_1__ = 1;
         
         // This is a switch on true, so only the first matching test handles a line. The prefix
         // tests come first. The StateChanged/ReportState test matches anywhere in the line, so it
@@ -214,7 +214,7 @@ namespace UserModule_SELTATIA
         __context__.SourceCodeLine = 1758;
         int __SPLS_TMPVAR__SWTCH_2__ = ((int)IMODE);
         
-        if(__SPLS_TMPVAR__SWTCH_2__ == ((int)1)) 
+        if(__SPLS_TMPVAR__SWTCH_2__ == 1) 
             
             { 
             __context__.SourceCodeLine = 1760;
@@ -223,7 +223,7 @@ namespace UserModule_SELTATIA
             GSFILTERSDESC  .UpdateValue ( "Music"  ) ; 
             } 
             
-        else if(__SPLS_TMPVAR__SWTCH_2__ == ((int)2)) 
+        else if(__SPLS_TMPVAR__SWTCH_2__ == 2) 
             { 
             __context__.SourceCodeLine = 1761;
             CAPTION  .UpdateValue ( "Movies"  ) ; 
@@ -231,7 +231,7 @@ namespace UserModule_SELTATIA
             GSFILTERSDESC  .UpdateValue ( "Movies"  ) ; 
             } 
             
-        else if(__SPLS_TMPVAR__SWTCH_2__ == ((int)3)) 
+        else if(__SPLS_TMPVAR__SWTCH_2__ == 3) 
             { 
             __context__.SourceCodeLine = 1762;
             CAPTION  .UpdateValue ( "Recorded TV"  ) ; 
@@ -239,7 +239,7 @@ namespace UserModule_SELTATIA
             GSFILTERSDESC  .UpdateValue ( "Recorded TV"  ) ; 
             } 
             
-        else if(__SPLS_TMPVAR__SWTCH_2__ == ((int)5)) 
+        else if(__SPLS_TMPVAR__SWTCH_2__ == 5) 
             { 
             __context__.SourceCodeLine = 1763;
             CAPTION  .UpdateValue ( "Pictures"  ) ; 
@@ -247,7 +247,7 @@ namespace UserModule_SELTATIA
             GSFILTERSDESC  .UpdateValue ( "Pictures"  ) ; 
             } 
             
-        else if(__SPLS_TMPVAR__SWTCH_2__ == ((int)4)) 
+        else if(__SPLS_TMPVAR__SWTCH_2__ == 4) 
             { 
             __context__.SourceCodeLine = 1764;
             CAPTION  .UpdateValue ( "Videos"  ) ; 
@@ -255,7 +255,7 @@ namespace UserModule_SELTATIA
             GSFILTERSDESC  .UpdateValue ( "Videos"  ) ; 
             } 
             
-        else if(__SPLS_TMPVAR__SWTCH_2__ == ((int)7)) 
+        else if(__SPLS_TMPVAR__SWTCH_2__ == 7) 
             { 
             __context__.SourceCodeLine = 1765;
             CAPTION  .UpdateValue ( "Live TV"  ) ; 
@@ -263,7 +263,7 @@ namespace UserModule_SELTATIA
             GSFILTERSDESC  .UpdateValue ( "Live TV"  ) ; 
             } 
             
-        else if(__SPLS_TMPVAR__SWTCH_2__ == ((int)6)) 
+        else if(__SPLS_TMPVAR__SWTCH_2__ == 6) 
             { 
             __context__.SourceCodeLine = 1766;
             CAPTION  .UpdateValue ( "Radio"  ) ; 
@@ -592,7 +592,7 @@ namespace UserModule_SELTATIA
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( DEBUG  .Value == 1 ))  ) ) 
             { 
             __context__.SourceCodeLine = 1931;
-            Print ( "Start = {0:d}\u000D", (object)START) ; 
+            Print ( "Start = {0:d}\u000D", START) ; 
             } 
         
         __context__.SourceCodeLine = 1933;

@@ -562,7 +562,7 @@ namespace UserModule_SELTATIA
                         {
                         // The first quote opens quoted mode and is dropped. After that a quote is
                         // copied only when escaped; otherwise it closes the field.
-                        if ( (int)__SPLS_TMPVAR__SWTCH_1__ == 34) 
+                        if ( __SPLS_TMPVAR__SWTCH_1__ == 34) 
                             {
                             __context__.SourceCodeLine = 773;
                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt( STATE == 1 ))  ) ) 
@@ -596,7 +596,7 @@ namespace UserModule_SELTATIA
                             {
                             // A backslash outside quotes is dropped without effect. A doubled
                             // backslash inside quotes yields one literal backslash.
-                            if ( (int)__SPLS_TMPVAR__SWTCH_1__ == 92) 
+                            if ( __SPLS_TMPVAR__SWTCH_1__ == 92) 
                                 {
                                 __context__.SourceCodeLine = 788;
                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( QUOTETOGGLE == 1 ))  ) ) 

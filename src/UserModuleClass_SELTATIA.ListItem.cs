@@ -13,7 +13,7 @@ namespace UserModule_SELTATIA
         /// </summary>
         private void PROCESSLISTITEM (  SplusExecutionContext __context__, Crestron.Logos.SplusObjects.CrestronString IN__DOLLAR__ ) 
             { 
-            CrestronString @STEMP = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 512, this );
+            CrestronString STEMP = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 512, this );
             CrestronString SLISTSUBTEXT = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
             CrestronString SART = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 256, this );
             CrestronString SDURATION = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 24, this );

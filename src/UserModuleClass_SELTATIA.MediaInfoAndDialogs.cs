@@ -31,7 +31,7 @@ namespace UserModule_SELTATIA
             __context__.SourceCodeLine = 1107;
             // The switch is written as a chain that compares 1 with each test result. The first
             // property name that matches wins, and an unknown name changes no output.
-            ushort __SPLS_TMPVAR__SWTCH_1__ = ((ushort)(1));
+            ushort __SPLS_TMPVAR__SWTCH_1__ = 1;
             
                 { 
                 if ( Functions.TestForTrue ( __SPLS_TMPVAR__SWTCH_1__ == ( Functions.BoolToInt ( PROPNAME__DOLLAR__ == "Actors" ) ) ) )
@@ -185,7 +185,7 @@ namespace UserModule_SELTATIA
             { 
             
             __context__.SourceCodeLine = 1175;
-            ushort __SPLS_TMPVAR__SWTCH_2__ = ((ushort)(1));
+            ushort __SPLS_TMPVAR__SWTCH_2__ = 1;
             
                 { 
                 // Only "True", "T", "t" and "1" count as true. Any other text, including "true" or
@@ -527,7 +527,7 @@ namespace UserModule_SELTATIA
                 __context__.SourceCodeLine = 1340;
                 PAGEFLIP (  __context__ , (ushort)( 4 )) ; 
                 __context__.SourceCodeLine = 1341;
-                GIBROWSINGMEDIA = (int) ( 1 ) ; 
+                GIBROWSINGMEDIA = (ushort) ( 1 ) ; 
                 } 
             
             

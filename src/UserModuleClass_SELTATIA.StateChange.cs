@@ -47,18 +47,18 @@ namespace UserModule_SELTATIA
             // "42". Only the first '=' splits the line, so a value may itself contain '=' or
             // spaces.
             __context__.SourceCodeLine = 1381;
-            ((CrestronString)LEFTPART ) .UpdateValue ( Functions.Left ( IN__DOLLAR__ ,  (int) ( LSPACE - 1 ) )  ) ; 
+            LEFTPART  .UpdateValue ( Functions.Left ( IN__DOLLAR__ ,  (int) ( LSPACE - 1 ) )  ) ; 
             __context__.SourceCodeLine = 1382;
-            ((CrestronString)MIDPART ) .UpdateValue ( Functions.Mid ( IN__DOLLAR__ ,  (int) ( (LSPACE2 + 1) ) ,  (int) ( ((LEQUAL - LSPACE2) - 1) ) )  ) ; 
+            MIDPART  .UpdateValue ( Functions.Mid ( IN__DOLLAR__ ,  (int) ( (LSPACE2 + 1) ) ,  (int) ( ((LEQUAL - LSPACE2) - 1) ) )  ) ; 
             __context__.SourceCodeLine = 1383;
-            ((CrestronString)RIGHTPART ) .UpdateValue ( Functions.Right ( IN__DOLLAR__ ,  (int) ( (Functions.Length( IN__DOLLAR__ ) - LEQUAL) ) )  ) ; 
+            RIGHTPART  .UpdateValue ( Functions.Right ( IN__DOLLAR__ ,  (int) ( (Functions.Length( IN__DOLLAR__ ) - LEQUAL) ) )  ) ; 
             __context__.SourceCodeLine = 1385;
             
                 {
                 // Switch on true: each branch tests whether its key comparison yields 1, and only
                 // the first matching branch runs. The nested PLAYSWITCHVALUE, TYPESWITCHVALUE and
                 // SOURCESWITCHVALUE blocks work the same way on the value.
-                int SWITCHVALUE = ((int)1);
+                int SWITCHVALUE = 1;
                 
                     if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "Back" ) ) ) ) ) 
                         {
@@ -90,12 +90,12 @@ namespace UserModule_SELTATIA
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "BaseWebUrl" ) ) ) ) ) 
                         {
                         __context__.SourceCodeLine = 1403;
-                        ((CrestronString)GSARTSERVER ) .UpdateValue ( RIGHTPART  ) ; 
+                        GSARTSERVER  .UpdateValue ( RIGHTPART  ) ; 
                         __context__.SourceCodeLine = 1406;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Right( GSARTSERVER , (int)( 4 ) ) == ":80/" ) ))  ) 
                             { 
                             __context__.SourceCodeLine = 1406;
-                            ((CrestronString)GSARTSERVER ) .UpdateValue ( Functions.Left ( GSARTSERVER ,  (int) ( (Functions.Length( GSARTSERVER ) - 4) ) ) + "/"  ) ; 
+                            GSARTSERVER  .UpdateValue ( Functions.Left ( GSARTSERVER ,  (int) ( (Functions.Length( GSARTSERVER ) - 4) ) ) + "/"  ) ; 
                             } 
                         
                         }
@@ -118,7 +118,7 @@ namespace UserModule_SELTATIA
                         __context__.SourceCodeLine = 1414;
                         
                             {
-                            int PLAYSWITCHVALUE = ((int)1);
+                            int PLAYSWITCHVALUE = 1;
                             
                                 // Stop 0, Play 1, Pause 2, any FF speed 3, any Rewind speed 4.
                                 // Other values leave CURRENT_PLAY_STATE as it was.
@@ -187,49 +187,49 @@ namespace UserModule_SELTATIA
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaData1" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1429;
-                        ((CrestronString)METADATA1__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METADATA1__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaData2" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1430;
-                        ((CrestronString)METADATA2__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METADATA2__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaData3" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1431;
-                        ((CrestronString)METADATA3__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METADATA3__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaData4" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1432;
-                        ((CrestronString)METADATA4__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METADATA4__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaLabel1" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1434;
-                        ((CrestronString)METALABEL1__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METALABEL1__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaLabel2" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1435;
-                        ((CrestronString)METALABEL2__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METALABEL2__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaLabel3" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1436;
-                        ((CrestronString)METALABEL3__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METALABEL3__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "MetaLabel4" ) ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 1437;
-                        ((CrestronString)METALABEL4__DOLLAR__) .UpdateValue ( RIGHTPART  ) ; 
+                        METALABEL4__DOLLAR__  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "Mute" ) ) ) ) ) 
@@ -245,7 +245,7 @@ namespace UserModule_SELTATIA
                         __context__.SourceCodeLine = 1443;
                         
                             {
-                            int TYPESWITCHVALUE = ((int)1);
+                            int TYPESWITCHVALUE = 1;
                             
                                 // Codes: Music 1, Movie 2, Dvr 3, Video 4, Pictures 5, LiveTv 8.
                                 // Unrecognised types also give 8, so 8 does not tell LiveTv apart
@@ -314,21 +314,21 @@ namespace UserModule_SELTATIA
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  Functions.Left( RIGHTPART, (int)( 1 ) ) == "{" ) ))  ) 
                             { 
                             __context__.SourceCodeLine = 1461;
-                            ((CrestronString)RIGHTPART ) .UpdateValue ( Functions.Mid ( RIGHTPART ,  (int) ( (2) ) ,  (int) ( (Functions.Length( RIGHTPART ) - 2) ) )  ) ; 
+                            RIGHTPART  .UpdateValue ( Functions.Mid ( RIGHTPART ,  (int) ( (2) ) ,  (int) ( (Functions.Length( RIGHTPART ) - 2) ) )  ) ; 
                             } 
                         
                         __context__.SourceCodeLine = 1462;
-                        ((CrestronString)GSNOWPLAYINGGUID ) .UpdateValue ( RIGHTPART  ) ; 
+                        GSNOWPLAYINGGUID  .UpdateValue ( RIGHTPART  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "NowPlayingSrce" ) ) ) ) ) 
                         {
                         __context__.SourceCodeLine = 1467;
-                        ((CrestronString)GSNOWPLAYINGSOURCE ) .UpdateValue ( RIGHTPART  ) ; 
+                        GSNOWPLAYINGSOURCE  .UpdateValue ( RIGHTPART  ) ; 
                         __context__.SourceCodeLine = 1470;
                         
                             {
-                            int SOURCESWITCHVALUE = ((int)1);
+                            int SOURCESWITCHVALUE = 1;
                             
                                 // Logo codes: LastFM 1, Pandora 2, Sirius 3, Rhapsody 4, Spotify
                                 // 5, RadioTime 6. Any other source gives 0.
@@ -633,9 +633,9 @@ namespace UserModule_SELTATIA
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GBJUMP == 1 ))  ) ) 
                             {
                             __context__.SourceCodeLine = 1597;
-                            ((CrestronString)STMPDATA ) .UpdateValue ( "JumpToNowPlayingItem " + Functions.ItoA (  (int) ( GITOTALTRACKS ) )  ) ; 
+                            STMPDATA  .UpdateValue ( "JumpToNowPlayingItem " + Functions.ItoA (  (int) ( GITOTALTRACKS ) )  ) ; 
                             __context__.SourceCodeLine = 1598;
-                            DOCOMMAND (  __context__ , (CrestronString)STMPDATA ) ; 
+                            DOCOMMAND (  __context__ , STMPDATA ) ; 
                             __context__.SourceCodeLine = 1599;
                             DOCOMMAND (  __context__ , "Mute False") ; 
                             __context__.SourceCodeLine = 1600;
@@ -665,13 +665,13 @@ namespace UserModule_SELTATIA
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Atoi( RIGHTPART ) > 0 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 1613;
-                            ((CrestronString)PLAYING_TRACK_NUMBER ) .UpdateValue ( RIGHTPART  ) ; 
+                            PLAYING_TRACK_NUMBER  .UpdateValue ( RIGHTPART  ) ; 
                             } 
                         
                         else 
                             { 
                             __context__.SourceCodeLine = 1617;
-                            ((CrestronString)PLAYING_TRACK_NUMBER ) .UpdateValue ( ""  ) ; 
+                            PLAYING_TRACK_NUMBER  .UpdateValue ( ""  ) ; 
                             } 
                         
                         } 
@@ -691,7 +691,7 @@ namespace UserModule_SELTATIA
                         // the value. The longest verb, "StatusMessage " at 14 characters, fits in
                         // STMPRESP's 16, and any new verb must fit as well.
                         __context__.SourceCodeLine = 1625;
-                        ((CrestronString)STMPRESP ) .UpdateValue ( Functions.Remove ( " " , RIGHTPART ,  (int) ( 1 ) )  ) ; 
+                        STMPRESP  .UpdateValue ( Functions.Remove ( " " , RIGHTPART ,  (int) ( 1 ) )  ) ; 
                         __context__.SourceCodeLine = 1627;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (  STMPRESP  ==  "Clear " ) ))  ) 
                             { 
@@ -739,9 +739,9 @@ namespace UserModule_SELTATIA
                                             // 7-character rest keeps characters 2 to 6. No dialog
                                             // buttons are offered.
                                             __context__.SourceCodeLine = 1650;
-                                            ((CrestronString)MESSAGECAPTION__DOLLAR__) .UpdateValue ( GSFILTERSDESC  ) ; 
+                                            MESSAGECAPTION__DOLLAR__  .UpdateValue ( GSFILTERSDESC  ) ; 
                                             __context__.SourceCodeLine = 1651;
-                                            ((CrestronString)MESSAGETEXT__DOLLAR__) .UpdateValue ( Functions.Mid ( RIGHTPART ,  (int) ( (2) ) ,  (int) ( (Functions.Length( RIGHTPART ) - 2) ) )  ) ; 
+                                            MESSAGETEXT__DOLLAR__  .UpdateValue ( Functions.Mid ( RIGHTPART ,  (int) ( (2) ) ,  (int) ( (Functions.Length( RIGHTPART ) - 2) ) )  ) ; 
                                             __context__.SourceCodeLine = 1652;
                                             DIALOG_BUTTONS.Value = (ushort) (0) ; 
                                             __context__.SourceCodeLine = 1653;
