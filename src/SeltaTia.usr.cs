@@ -773,16 +773,16 @@ private object TITLE_ADDTOPLAYLIST_OnPush_32(object __EventInfo__)
         SignalEventArgs __eInfo__ = (SignalEventArgs)__EventInfo__;
         try
         {
-            ushort GICHOSENTEM = 0;
+            ushort ICHOSENITEM = 0;
            SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
             
             
             __context__.SourceCodeLine = 3161;
             // The index of the button pressed selects the row on the current page that is added to
             // the playlist.
-            GICHOSENTEM = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
+            ICHOSENITEM = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
             __context__.SourceCodeLine = 3162;
-            ADDTOPLAYLIST_TITLE (  __context__, (ushort)GICHOSENTEM) ; 
+            ADDTOPLAYLIST_TITLE (  __context__, ICHOSENITEM) ; 
             
             
         }
@@ -797,15 +797,15 @@ private object TITLE_PLAYNOW_OnPush_33(object __EventInfo__)
         SignalEventArgs __eInfo__ = (SignalEventArgs)__EventInfo__;
         try
         {
-            ushort hitem = 0;
+            ushort ICHOSENITEM = 0;
            SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
             
             
             __context__.SourceCodeLine = 3168;
             // The index of the button pressed selects the row on the current page to play now.
-            hitem = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
+            ICHOSENITEM = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
             __context__.SourceCodeLine = 3169;
-            PLAYNOW_TITLE (  __context__, (ushort)hitem) ; 
+            PLAYNOW_TITLE (  __context__, ICHOSENITEM) ; 
             
             
         }

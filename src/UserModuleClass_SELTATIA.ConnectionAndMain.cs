@@ -16,13 +16,13 @@ namespace UserModule_SELTATIA
             try
             {
                 Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort ICURSTATE = 0;
+                ushort ICHOSENITEM = 0;
                 
                                                         
                 __context__.SourceCodeLine = 3197;
-                ICURSTATE = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                ICHOSENITEM = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                 __context__.SourceCodeLine = 3200;
-                SELECT_TITLE (  __context__ , (ushort)( ICURSTATE )) ; 
+                SELECT_TITLE (  __context__ , (ushort)( ICHOSENITEM )) ; 
                 
                 
             }

@@ -15,7 +15,7 @@ namespace UserModule_SELTATIA
             ushort LISTPAGECOUNT = 0;
             ushort CAPTIONSTART = 0;
             ushort CAPTIONEND = 0;
-            ushort GBISRADIO = 0;
+            ushort ISRADIO = 0;
             
             
             __context__.SourceCodeLine = 614;
@@ -62,7 +62,7 @@ namespace UserModule_SELTATIA
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( GSFILTERSDESC  == "Pandora Internet Radio") )  ) ) 
                     {
                     __context__.SourceCodeLine = 629;
-                    GBISRADIO = (ushort) ( 1 ) ; 
+                    ISRADIO = (ushort) ( 1 ) ; 
                     }
                 
                 }
@@ -238,7 +238,7 @@ namespace UserModule_SELTATIA
                                                 // A "PickList" counts as an art list only when its
                                                 // caption marked it as radio. Any other pick list
                                                 // falls through to the plain-list default.
-                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt( GSBROWSE  == "PickList") ) && Functions.TestForTrue ( Functions.BoolToInt( GBISRADIO == 1 ) )) )) ) 
+                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt( GSBROWSE  == "PickList") ) && Functions.TestForTrue ( Functions.BoolToInt( ISRADIO == 1 ) )) )) ) 
                                                     {
                                                     __context__.SourceCodeLine = 663;
                                                     PAGEFLIP (  __context__ , (ushort)( 1 )) ; 

@@ -507,7 +507,7 @@ namespace UserModule_SELTATIA
             
             }
             
-        private void UPDATEUICAPIBILITIES (  SplusExecutionContext __context__ ) 
+        private void UPDATEUICAPABILITIES (  SplusExecutionContext __context__ ) 
             { 
             
             __context__.SourceCodeLine = 1332;

@@ -551,11 +551,11 @@ namespace UserModule_SELTATIA
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "SupportsStatus" ) ) ) ) ) 
                         { 
-                        // The value is ignored and this key only triggers UPDATEUICAPIBILITIES.
+                        // The value is ignored and this key only triggers UPDATEUICAPABILITIES.
                         // The other Supports keys just store their flag without touching any
                         // output here.
                         __context__.SourceCodeLine = 1556;
-                        UPDATEUICAPIBILITIES ( __context__  ) ; 
+                        UPDATEUICAPABILITIES ( __context__  ) ; 
                         } 
                     
                     else if  ( Functions.TestForTrue  ( ( SWITCHVALUE == ( Functions.BoolToInt (  MIDPART  ==  "Stars" ) ) ) ) ) 
